@@ -39,7 +39,7 @@ namespace SelbeVia
         }
         
          //连接邮箱，发送带有附件的邮件
-        public static void sendsmtp(string mailtitle, string mailinfo, string filepath, string sendname)
+        public static bool sendsmtp(string mailtitle, string mailinfo, string filepath, string sendname)
         {
             MailMessage m = new MailMessage();
             m.To.Add("dictionary-share@mail.example");
@@ -67,10 +67,13 @@ namespace SelbeVia
             try
             {
                 smtp.Send(m);
+                return true;
             }
-            catch
+            catch (Exception ex)
             {
-           }
+                MessageBox.Show("邮件发送失败：\n" + ex.Message, "错误提示：", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
+            }
         }
 
 

@@ -12,7 +12,7 @@ namespace SelbeVia
         /// Byte offset of each string in ddict.en, index for index; the translated file is read at
         /// these same offsets, so both files must share one layout.
         /// </summary>
-        List<int> offest = new List<int>();
+        internal List<int> offest = new List<int>();
 
         public EXEtoICTForm()
         {
@@ -26,7 +26,7 @@ namespace SelbeVia
         /// byte is zero; one-character hits are dropped and line breaks are stored as the two
         /// characters backslash and n.
         /// </summary>
-        private void exeread读取英文单词到数组(string exefilepath)
+        internal void exeread读取英文单词到数组(string exefilepath)
         {
             ddict.en.Clear(); 
             FileInfo fui = new FileInfo(exefilepath);
@@ -152,7 +152,7 @@ namespace SelbeVia
         /// Copies the file to c:\tep.exe and runs elftran with -nocompress on it; if the copy
         /// grows, it replaces the file the user picked and exehh.is用户是否脱壳了文件 is set.
         /// </summary>
-        public void exeup自动脱壳函数(string exefilepath)
+        public static void exeup自动脱壳函数(string exefilepath)
         {
             File.Copy(exefilepath, "c:\\tep.exe", true);
             FileInfo fui = new FileInfo(exefilepath);

@@ -20,28 +20,7 @@ namespace SelbeVia
         private void ReadRSC(string filepath)
         {
 
-            //数据清理
-            ddict.en.Clear();
-            // Every list cleared here is filled one entry per row by both scans below. Row i of
-            // the list view, ddict.en/ch/chleng, DATA, CH, OFFEL, LENGTH, CHLENGTH and
-            // ddict.CharTmpy must describe the same string, because HexAapig looks them all up by
-            // the same row index.
-            ddict.ch.Clear();
-            ddict.chleng.Clear();
-            DATA.Clear();
-            CH.Clear();
-            OFFEL.Clear();
-            LENGTH.Clear();
-            CHLENGTH.Clear();
-            ddict.CharTmpy.Clear();
-
-            listView1.Items.Clear();
-
-            // dataoffset is the editable copy of the whole file. The write methods remove and
-            // insert bytes in it, and savePYC writes it out as the result.
-            dataoffset.Clear();
-
-            RSC.istype.Clear();
+            清空资源行();
 
 
             // Any previously loaded resource is released before the new one is parsed.
@@ -61,12 +40,11 @@ namespace SelbeVia
                 }
 
 
-                // The search condition does not depend on i, so every pass of the outer loop gets
-                // the same first resource with item_count > 0. When no resource has items, item2
-                // is null and this scan adds no rows.
+                // Resource i is taken when it has items; otherwise item2 is null and this
+                // resource adds no rows.
                 RSC.RSC_RESOURCE_ITEM item2 = r.ResourceList.Find(delegate(RSC.RSC_RESOURCE_ITEM item3)
                 {
-                    return item3.item_count > 0;
+                    return item3 == r.ResourceList[i] && item3.item_count > 0;
                 });
 
                 if (item2 != null)
@@ -144,6 +122,48 @@ namespace SelbeVia
             }
 
 
+            U码扫描(filepath, FILEindex);
+            // offsetadd must run after DATA2 is filled, because it reads the file's last two
+            // bytes.
+            offsetadd();
+        }
+
+        /// <summary>
+        /// 清空资源行：每个读取函数在填充列表前调用
+        /// </summary>
+        private void 清空资源行()
+        {
+            //数据清理
+            ddict.en.Clear();
+            // Every list cleared here is filled one entry per row by both scans below. Row i of
+            // the list view, ddict.en/ch/chleng, DATA, CH, OFFEL, LENGTH, CHLENGTH and
+            // ddict.CharTmpy must describe the same string, because HexAapig looks them all up by
+            // the same row index.
+            ddict.ch.Clear();
+            ddict.chleng.Clear();
+            DATA.Clear();
+            CH.Clear();
+            OFFEL.Clear();
+            LENGTH.Clear();
+            CHLENGTH.Clear();
+            ddict.CharTmpy.Clear();
+
+            listView1.Items.Clear();
+
+            // dataoffset is the editable copy of the whole file. The write methods remove and
+            // insert bytes in it, and savePYC writes it out as the result.
+            dataoffset.Clear();
+
+            RSC.istype.Clear();
+            exehh.addtepy.Clear();
+        }
+
+        /// <summary>
+        /// Reads the whole file into DATA2 and dataoffset and lists its "U码" strings after the
+        /// FILEindex rows already listed.
+        /// </summary>
+        private void U码扫描(string filepath, int FILEindex)
+        {
             FileInfo readenrscdata = new FileInfo(filepath);
             savename = readenrscdata.Name;
             // The whole file is read into memory at once. Scan offsets and write offsets are both
@@ -161,9 +181,6 @@ namespace SelbeVia
                 DATA2[i] = enrscdata[i];
                 dataoffset.Add(enrscdata[i]);
             }
-            // offsetadd must run after DATA2 is filled, because it reads the file's last two
-            // bytes.
-            offsetadd();
 
 
             string datastr = "";

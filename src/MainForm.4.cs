@@ -16,114 +16,122 @@ namespace SelbeVia
 			openDialog.Filter = ddict.fileFilter;
 			openDialog.Title = "请选择您要汉化的文件：";
 			if (openDialog.ShowDialog() == DialogResult.OK) {
-				isdrzd = false;
-				timer自动导出字典.Enabled = true;
-				exit.is用来保存上次打开文件的路径 = openDialog.FileName;
-				exit.is用来保存打开资源时间 = DateTime.Now.ToString();
-				exit.is是否为正常退出软件 = false;
-				exit.is是否为正常退出软件9 = "false";
-				// Exit.bin is rewritten on every open, before the file is read, with three Unicode
-				// lines in this order: "false", the open time, then the path. The flag is written
-				// before loading so that the file already records an unfinished session if reading
-				// or patching goes wrong.
-				FileInfo exitFile = new FileInfo(Application.StartupPath + "\\Exit.bin");
-				FileStream exitStream = exitFile.Create();
-				StreamWriter exitWriter = new StreamWriter(exitStream, Encoding.Unicode);
-				exitWriter.WriteLine(exit.is是否为正常退出软件9);
-				exitWriter.WriteLine(exit.is用来保存打开资源时间);
-				exitWriter.WriteLine(exit.is用来保存上次打开文件的路径);
-				exitWriter.Close();
-				// Takes the backup before any reader or saver touches the chosen file.
-				BakFile(openDialog.FileName);
-				hhpath = openDialog.FileName;
-				// Sets ddict.filetype. Every branch below, and the save, dictionary and edit
-				// handlers, dispatch on that value, so it must run before them.
-				FileTYPE(openDialog.FileName);
-				toolStripDropDownButton字典操作.Visible = false;
-				// Paths of 256 characters or more are refused outright. The timer enabled above is
-				// switched back off in that case.
-				if (openDialog.FileName.Length < 256) {
-					// Each supported type follows the same order: read the file into the lists,
-					// put "SelbeVia-" plus the path in the title, enable the translate commands,
-					// load the matching dictionary, then clear issave. The title format matters
-					// because the edit handler later strips that prefix to recover the file's
-					// extension.
-					if (ddict.filetype == "rscascii") {
-						ReadRSC(openDialog.FileName);
-						this.Text = "SelbeVia-" + openDialog.FileName;
+				打开资源文件(openDialog.FileName);
+			}
+		}
+		
+		/// <summary>
+		/// Opens fileName as the open menu does after its dialog; the resume offer at start calls it too.
+		/// </summary>
+		private void 打开资源文件(string fileName)
+		{
+			isdrzd = false;
+			timer自动导出字典.Enabled = true;
+			exit.is用来保存上次打开文件的路径 = fileName;
+			exit.is用来保存打开资源时间 = DateTime.Now.ToString();
+			exit.is是否为正常退出软件 = false;
+			exit.is是否为正常退出软件9 = "false";
+			// Exit.bin is rewritten on every open, before the file is read, with three Unicode
+			// lines in this order: "false", the open time, then the path. The flag is written
+			// before loading so that the file already records an unfinished session if reading
+			// or patching goes wrong.
+			FileInfo exitFile = new FileInfo(Application.StartupPath + "\\Exit.bin");
+			FileStream exitStream = exitFile.Create();
+			StreamWriter exitWriter = new StreamWriter(exitStream, Encoding.Unicode);
+			exitWriter.WriteLine(exit.is是否为正常退出软件9);
+			exitWriter.WriteLine(exit.is用来保存打开资源时间);
+			exitWriter.WriteLine(exit.is用来保存上次打开文件的路径);
+			exitWriter.Close();
+			// Takes the backup before any reader or saver touches the chosen file.
+			BakFile(fileName);
+			hhpath = fileName;
+			// Sets ddict.filetype. Every branch below, and the save, dictionary and edit
+			// handlers, dispatch on that value, so it must run before them.
+			FileTYPE(fileName);
+			toolStripDropDownButton字典操作.Visible = false;
+			// Paths of 256 characters or more are refused outright. The timer enabled above is
+			// switched back off in that case.
+			if (fileName.Length < 256) {
+				// Each supported type follows the same order: read the file into the lists,
+				// put "SelbeVia-" plus the path in the title, enable the translate commands,
+				// load the matching dictionary, then clear issave. The title format matters
+				// because the edit handler later strips that prefix to recover the file's
+				// extension.
+				if (ddict.filetype == "rscascii") {
+					ReadRSC(fileName);
+					this.Text = "SelbeVia-" + fileName;
+					toolStripButton开始汉化.Enabled = true;
+					开始汉化KToolStripMenuItem.Enabled = true;
+					drdditc();
+					ddict.issave = false;
+				} else if (ddict.filetype == "py") {
+					pyread把PY文件读取到数组(fileName);
+					this.Text = "SelbeVia-" + fileName;
+					toolStripButton开始汉化.Enabled = true;
+					开始汉化KToolStripMenuItem.Enabled = true;
+					drdditcPY();
+					ddict.issave = false;
+				} else if (ddict.filetype == "pyc") {
+					ReadPYC(fileName);
+					this.Text = "SelbeVia-" + fileName;
+					toolStripButton开始汉化.Enabled = true;
+					开始汉化KToolStripMenuItem.Enabled = true;
+					drdditcPYC();
+					ddict.issave = false;
+				} else if (ddict.filetype == "erroruincode") {
+					urscread把U码读取到数组(fileName);
+					this.Text = "SelbeVia-" + fileName;
+					toolStripButton开始汉化.Enabled = true;
+					开始汉化KToolStripMenuItem.Enabled = true;
+					drdditc();
+					ddict.issave = false;
+				} else if (ddict.filetype == "errorexe") {
+					// The file is run through the unpack step first. It is only loaded when
+					// the detected encoding is "u"; any other result leaves the list and
+					// buttons as they were.
+					exeup自动脱壳加壳函数(fileName);
+					if (exehh.is判断EXE文件是什么编码 == "u") {
+						exeread读取文件到数组(fileName);
+						this.Text = "SelbeVia-" + fileName;
 						toolStripButton开始汉化.Enabled = true;
 						开始汉化KToolStripMenuItem.Enabled = true;
 						drdditc();
 						ddict.issave = false;
-					} else if (ddict.filetype == "py") {
-						pyread把PY文件读取到数组(openDialog.FileName);
-						this.Text = "SelbeVia-" + openDialog.FileName;
-						toolStripButton开始汉化.Enabled = true;
-						开始汉化KToolStripMenuItem.Enabled = true;
-						drdditcPY();
-						ddict.issave = false;
-					} else if (ddict.filetype == "pyc") {
-						ReadPYC(openDialog.FileName);
-						this.Text = "SelbeVia-" + openDialog.FileName;
-						toolStripButton开始汉化.Enabled = true;
-						开始汉化KToolStripMenuItem.Enabled = true;
-						drdditcPYC();
-						ddict.issave = false;
-					} else if (ddict.filetype == "erroruincode") {
-						urscread把U码读取到数组(openDialog.FileName);
-						this.Text = "SelbeVia-" + openDialog.FileName;
-						toolStripButton开始汉化.Enabled = true;
-						开始汉化KToolStripMenuItem.Enabled = true;
-						drdditc();
-						ddict.issave = false;
-					} else if (ddict.filetype == "errorexe") {
-						// The file is run through the unpack step first. It is only loaded when
-						// the detected encoding is "u"; any other result leaves the list and
-						// buttons as they were.
-						exeup自动脱壳加壳函数(openDialog.FileName);
-						if (exehh.is判断EXE文件是什么编码 == "u") {
-							exeread读取文件到数组(openDialog.FileName);
-							this.Text = "SelbeVia-" + openDialog.FileName;
-							toolStripButton开始汉化.Enabled = true;
-							开始汉化KToolStripMenuItem.Enabled = true;
-							drdditc();
-							ddict.issave = false;
-						}
-					} else if (ddict.filetype == "errorapp") {
-						txtread把文本文件读取到数组(openDialog.FileName);
-						this.Text = "SelbeVia-" + openDialog.FileName;
-						toolStripButton开始汉化.Enabled = true;
-						开始汉化KToolStripMenuItem.Enabled = true;
-						drdditc();
-						ddict.issave = false;
-					} else if (ddict.filetype == "Note") {
-						timer自动导出字典.Enabled = false;
-						// The "SelbeVia-" prefix is stripped before taking the extension, so only
-						// the file name's own suffix is shown.
-						FileInfo noteFile = new FileInfo(openDialog.FileName.Replace("SelbeVia-", ""));
-						MessageBox.Show("暂时不支持 " + noteFile.Extension + " 类型文件汉化！", "提示信息：", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-					} else if (ddict.filetype == "isreadonlytrue") {
-						timer自动导出字典.Enabled = false;
-					} else {
-						timer自动导出字典.Enabled = false;
-						MessageBox.Show("未知错误!", "提示信息：", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					}
+				} else if (ddict.filetype == "errorapp") {
+					txtread把文本文件读取到数组(fileName);
+					this.Text = "SelbeVia-" + fileName;
+					toolStripButton开始汉化.Enabled = true;
+					开始汉化KToolStripMenuItem.Enabled = true;
+					drdditc();
+					ddict.issave = false;
+				} else if (ddict.filetype == "Note") {
+					timer自动导出字典.Enabled = false;
+					// The "SelbeVia-" prefix is stripped before taking the extension, so only
+					// the file name's own suffix is shown.
+					FileInfo noteFile = new FileInfo(fileName.Replace("SelbeVia-", ""));
+					MessageBox.Show("暂时不支持 " + noteFile.Extension + " 类型文件汉化！", "提示信息：", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				} else if (ddict.filetype == "isreadonlytrue") {
+					timer自动导出字典.Enabled = false;
 				} else {
 					timer自动导出字典.Enabled = false;
-					MessageBox.Show("文件路径大于 255 !请重新选择文件！", "路径错误：", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+					MessageBox.Show("未知错误!", "提示信息：", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				}
-				// This runs after every branch, including refused or unsupported files, so the
-				// count then shows whatever the list already held.
-				tool搜索结果.Text = "全部资源：" + listView1.Items.Count;
-				// The setting is compared as the string "true", not as a bool.
-				if (SetSX.is是否提示立即汉化 == "true") {
-					DialogResult answer = MessageBox.Show("您是否要立即进行汉化？", "提示信息：", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
-					if (answer == DialogResult.Yes) {
-						ddict.isreadch = true;
-						timer1.Enabled = true;
-						ListEditRsc editForm = new ListEditRsc();
-						editForm.ShowDialog();
-					}
+			} else {
+				timer自动导出字典.Enabled = false;
+				MessageBox.Show("文件路径大于 255 !请重新选择文件！", "路径错误：", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			}
+			// This runs after every branch, including refused or unsupported files, so the
+			// count then shows whatever the list already held.
+			tool搜索结果.Text = "全部资源：" + listView1.Items.Count;
+			// The setting is compared as the string "true", not as a bool.
+			if (SetSX.is是否提示立即汉化 == "true") {
+				DialogResult answer = MessageBox.Show("您是否要立即进行汉化？", "提示信息：", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
+				if (answer == DialogResult.Yes) {
+					ddict.isreadch = true;
+					timer1.Enabled = true;
+					ListEditRsc editForm = new ListEditRsc();
+					editForm.ShowDialog();
 				}
 			}
 		}
@@ -168,6 +176,14 @@ namespace SelbeVia
 		
 		private void 导入字典RToolStripMenuItem_Click(object sender, EventArgs e)
 		{
+			if (ddict.filetype == "py") {
+				drzdPY();
+			} else if (ddict.filetype == "pyc") {
+				drzdPYC();
+			} else {
+				drzd();
+			}
+			toolStripDropDownButton字典操作.Visible = isdrzd;
 		}
 		
 		private void 导出字典UToolStripMenuItem_Click(object sender, EventArgs e)
@@ -184,6 +200,10 @@ namespace SelbeVia
 		
 		private void 开始汉化KToolStripMenuItem_Click(object sender, EventArgs e)
 		{
+			ddict.isreadch = true;
+			timer1.Enabled = true;
+			ListEditRsc editForm = new ListEditRsc();
+			editForm.ShowDialog();
 		}
 		
 		private void 脱壳加壳UToolStripMenuItem1_Click(object sender, EventArgs e)

@@ -29,6 +29,7 @@ namespace SelbeVia
 
             public List<RSC_RESOURCE_SUBITEM> sub_item_list;
             public bool valid;
+            public int item_count { get { return sub_item_list.Count; } }
         }
         public class RSC_RESOURCE_INDEX
         {

@@ -1,0 +1,244 @@
+// Test helpers: a working folder that stands in for drive C, the start of MainForm as Program
+// starts it, reflection onto the program's own members, and an answerer for the modal dialogs
+// (message boxes, file dialogs, input boxes) that Mono runs as managed forms.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using SelbeVia;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public static class App
+{
+    public static readonly string Bin = Application.StartupPath;
+    public static readonly string Repo = Path.GetFullPath(Path.Combine(Bin, "../../../.."));
+    public static readonly string Work = Path.Combine(Path.GetTempPath(), "selbevia-tests-" + System.Diagnostics.Process.GetCurrentProcess().Id);
+    static readonly Dictionary<string, byte[]> pristine = new Dictionary<string, byte[]>();
+
+    static App()
+    {
+        foreach (string name in new[] { "MySet.xml", "Shield.txt", "Ddict.ict" })
+        {
+            pristine[name] = File.ReadAllBytes(Path.Combine(Bin, name));
+        }
+        Directory.CreateDirectory(Path.Combine(Work, "C:"));
+        Link("C:", Path.Combine(Work, "c:"));
+        Link("C:/tep.exe", Path.Combine(Work, "c:\\tep.exe"));
+        File.Copy(Path.Combine(Repo, "stubs/elftran/elftran.exe"), Path.Combine(Work, "C:/elftran.exe"), true);
+        Environment.CurrentDirectory = Work;
+        Environment.SetEnvironmentVariable("PATH", Path.Combine(Repo, "stubs/bin") + ":" + Environment.GetEnvironmentVariable("PATH"));
+    }
+
+    static void Link(string target, string link)
+    {
+        if (!File.Exists(link) && !Directory.Exists(link))
+        {
+            System.Diagnostics.Process.Start("ln", "-sfn \"" + target + "\" \"" + link + "\"").WaitForExit();
+        }
+    }
+
+    /// <summary>A path in the working folder for a test's own file.</summary>
+    public static string Path_(string name)
+    {
+        string dir = Path.Combine(Work, "files");
+        Directory.CreateDirectory(dir);
+        return Path.Combine(dir, name);
+    }
+
+    /// <summary>Starts MainForm as Program.Main does, after putting the shipped data files back
+    /// and writing the given settings into MySet.xml.</summary>
+    public static MainForm Start(params string[] settings)
+    {
+        foreach (var file in pristine)
+        {
+            File.WriteAllBytes(Path.Combine(Bin, file.Key), file.Value);
+        }
+        foreach (string name in new[] { "Exit.bin", "Exit.ict", "Regist.txt" })
+        {
+            File.Delete(Path.Combine(Bin, name));
+        }
+        Set.Shield.Clear();
+        MainForm.isregist = false;
+        ddict.filetype = "";
+        File.WriteAllText(Path.Combine(Bin, "MySet.xml"), Setting(File.ReadAllText(Path.Combine(Bin, "MySet.xml")),
+            new[] { "is自动检测更新", "false", "is退出时是否提示", "false", "is是否提示立即汉化", "false", "isQdictfile", "false", "isdictrjyn", "false" }.Concat(settings).ToArray()));
+        MainForm form = new MainForm();
+        form.Show();
+        Application.DoEvents();
+        return form;
+    }
+
+    /// <summary>Sets name/value pairs in the text of MySet.xml.</summary>
+    public static string Setting(string xml, params string[] pairs)
+    {
+        for (int i = 0; i < pairs.Length; i += 2)
+        {
+            xml = System.Text.RegularExpressions.Regex.Replace(xml, "<" + pairs[i] + ">[^<]*</" + pairs[i] + ">", "<" + pairs[i] + ">" + pairs[i + 1] + "</" + pairs[i] + ">");
+        }
+        return xml;
+    }
+
+    public static object Call(object target, string name, params object[] args)
+    {
+        Type type = target as Type ?? target.GetType();
+        MethodInfo method = type.GetMethods(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static)
+            .First(m => m.Name == name && m.GetParameters().Length == args.Length);
+        try
+        {
+            return method.Invoke(target is Type ? null : target, args);
+        }
+        catch (TargetInvocationException e)
+        {
+            throw e.InnerException;
+        }
+    }
+
+    public static T Get<T>(object target, string name)
+    {
+        Type type = target as Type ?? target.GetType();
+        FieldInfo field = type.GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static);
+        return (T)field.GetValue(target is Type ? null : target);
+    }
+
+    /// <summary>Clicks a menu item or button as the user would.</summary>
+    public static void Click(object target, string field)
+    {
+        object item = Get<object>(target, field);
+        if (item is ToolStripItem)
+        {
+            ((ToolStripItem)item).PerformClick();
+        }
+        else
+        {
+            ((Button)item).PerformClick();
+        }
+        Application.DoEvents();
+    }
+
+    public static ListView List(MainForm form)
+    {
+        return Get<ListView>(form, "listView1");
+    }
+
+    public static string Cell(MainForm form, int row, int column)
+    {
+        return List(form).Items[row].SubItems[column].Text;
+    }
+
+    /// <summary>Waits (pumping messages) until the condition holds or the time runs out.</summary>
+    public static bool Wait(Func<bool> condition, int milliseconds = 10000)
+    {
+        DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+        while (!condition() && DateTime.Now < end)
+        {
+            Application.DoEvents();
+            Thread.Sleep(20);
+        }
+        return condition();
+    }
+}
+
+/// <summary>
+/// Answers modal dialogs in the order they appear: a DialogResult presses that message box
+/// button, a string is the file name of a file dialog or the text of an input box, a string[]
+/// several file names, an Action&lt;Form&gt; does what it says. With no answer left a dialog is
+/// cancelled (a message box gets OK or No). Every message box text is kept in Messages.
+/// </summary>
+public sealed class Dialogs : IDisposable
+{
+    public readonly List<string> Messages = new List<string>();
+    readonly Queue<object> answers;
+    readonly HashSet<Form> handled = new HashSet<Form>();
+    readonly System.Threading.Timer timer;
+
+    public Dialogs(params object[] answers)
+    {
+        this.answers = new Queue<object>(answers);
+        timer = new System.Threading.Timer(_ => Poll(), null, 100, 100);
+    }
+
+    public int Left { get { lock (answers) { return answers.Count; } } }
+
+    void Poll()
+    {
+        Form[] forms;
+        try
+        {
+            forms = Application.OpenForms.Cast<Form>().ToArray();
+        }
+        catch (InvalidOperationException)
+        {
+            return;
+        }
+        foreach (Form form in forms)
+        {
+            if (!form.Modal || !form.Visible)
+            {
+                continue;
+            }
+            object answer;
+            lock (answers)
+            {
+                if (!handled.Add(form))
+                {
+                    continue;
+                }
+                answer = answers.Count > 0 ? answers.Dequeue() : null;
+            }
+            form.BeginInvoke((Action)(() => Answer(form, answer)));
+        }
+    }
+
+    void Answer(Form form, object answer)
+    {
+        string type = form.GetType().FullName;
+        if (type.EndsWith("MessageBoxForm"))
+        {
+            lock (Messages)
+            {
+                Messages.Add(form.Text + ": " + form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
+            }
+            Button[] buttons = form.Controls.OfType<Button>().ToArray();
+            string want = answer is DialogResult ? answer.ToString() : null;
+            Button button = buttons.FirstOrDefault(b => b.Text.Replace("&", "") == want)
+                         ?? buttons.FirstOrDefault(b => b.Text == "OK") ?? buttons.FirstOrDefault(b => b.Text == "No") ?? buttons.Last();
+            button.PerformClick();
+        }
+        else if (type.EndsWith("DialogForm"))
+        {
+            object dialog = form.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            if (answer == null)
+            {
+                form.DialogResult = DialogResult.Cancel;
+                return;
+            }
+            string text = answer is string[] ? string.Join(" ", ((string[])answer).Select(a => "\"" + a + "\"")) : (string)answer;
+            FieldInfo box = typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance);
+            ((ComboBox)box.GetValue(dialog)).Text = text;
+            ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
+        }
+        else if (answer is Action<Form>)
+        {
+            ((Action<Form>)answer)(form);
+        }
+        else if (answer is string && form.Controls.OfType<TextBox>().Any())
+        {
+            form.Controls.OfType<TextBox>().First().Text = (string)answer;
+            form.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
+        }
+        else
+        {
+            form.Close();
+        }
+    }
+
+    public void Dispose()
+    {
+        timer.Dispose();
+    }
+}
