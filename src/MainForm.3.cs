@@ -1180,9 +1180,9 @@ namespace SelbeVia
                 if (strlength[i] != 0)
                 {
                     byte[] tmpch2 = new byte[strlength[i]];
-                    // The new text for .class files is encoded as UTF-16LE. The length written
-                    // before it is the byte count and must fit in one byte when saved.
-                    tmpch2 = Encoding.Unicode.GetBytes(tmpch[i]);
+                    // The new text for .class files is encoded as UTF-8, as ReadPYC decodes it.
+                    // The length written before it is the byte count and must fit in one byte.
+                    tmpch2 = Encoding.UTF8.GetBytes(tmpch[i]);
                     List<byte> hexbyte = new List<byte>();
                     int int7 = tmpch2.Length;
                     for (int x = 0; x < int7; x++)

@@ -1,0 +1,105 @@
+// Builders for the small input files the tests open: each writes the layout its reader expects.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+
+public static class Files
+{
+    /// <summary>A compressed ("A码") RSC of up to 7 texts: header, one single-string resource per text, index table.</summary>
+    public static string Rsc(string name, params string[] texts)
+    {
+        List<byte> data = new List<byte>();
+        data.AddRange(BitConverter.GetBytes(0x101F4A6Bu));
+        data.AddRange(new byte[12]);
+        data.Add(0);
+        data.AddRange(new byte[2]);
+        data.AddRange(new byte[] { (byte)((1 << texts.Length) - 1) });
+        List<int> offsets = new List<int>();
+        foreach (string text in texts)
+        {
+            offsets.Add(data.Count);
+            data.Add((byte)text.Length);
+            data.AddRange(Encoding.ASCII.GetBytes(text));
+        }
+        offsets.Add(data.Count);
+        foreach (int offset in offsets)
+        {
+            data.AddRange(BitConverter.GetBytes((ushort)offset));
+        }
+        return Write(name, data.ToArray());
+    }
+
+    /// <summary>A Unicode ("U码") RSC of 1500 bytes: count byte, 0xAB, UTF-16 text.</summary>
+    public static string URsc(string name, params string[] texts)
+    {
+        byte[] data = new byte[1500];
+        int at = 40;
+        foreach (string text in texts)
+        {
+            data[at] = (byte)text.Length;
+            data[at + 1] = 0xAB;
+            Encoding.Unicode.GetBytes(text).CopyTo(data, at + 2);
+            at += text.Length * 2 + 8;
+        }
+        return Write(name, data);
+    }
+
+    /// <summary>A .pyc: magic, then marshal strings ('s', 4-byte length, UTF-8).</summary>
+    public static string Pyc(string name, params string[] texts)
+    {
+        List<byte> data = new List<byte> { 0x03, 0xF3, 0x0D, 0x0A, 0, 0, 0, 0, 0x63 };
+        foreach (string text in texts)
+        {
+            byte[] bytes = Encoding.UTF8.GetBytes(text);
+            data.Add(0x73);
+            data.AddRange(BitConverter.GetBytes(bytes.Length));
+            data.AddRange(bytes);
+        }
+        data.AddRange(new byte[] { 0x4E, 0x28, 0, 0, 0, 0 });
+        return Write(name, data.ToArray());
+    }
+
+    /// <summary>A Java .class: constant-pool UTF-8 entries (00, length, text, 01), padded.</summary>
+    public static string Class(string name, params string[] texts)
+    {
+        List<byte> data = new List<byte> { 0xCA, 0xFE, 0xBA, 0xBE, 0x01 };
+        foreach (string text in texts)
+        {
+            data.Add(0);
+            data.Add((byte)text.Length);
+            data.AddRange(Encoding.UTF8.GetBytes(text));
+            data.Add(1);
+        }
+        data.AddRange(Enumerable.Repeat((byte)0x07, 300));
+        return Write(name, data.ToArray());
+    }
+
+    /// <summary>An uncompressed S60 3rd E32 image with UTF-16 strings after two zero bytes.</summary>
+    public static string Exe(string name, params string[] texts)
+    {
+        byte[] data = new byte[600];
+        new byte[] { 0x7A, 0, 0, 0x10 }.CopyTo(data, 0);
+        int at = 0x80;
+        foreach (string text in texts)
+        {
+            Encoding.Unicode.GetBytes(text).CopyTo(data, at);
+            at += text.Length * 2 + 6;
+        }
+        return Write(name, data);
+    }
+
+    public static string Text(string name, string text)
+    {
+        return Write(name, new UTF8Encoding(false).GetBytes(text));
+    }
+
+    public static string Write(string name, byte[] data)
+    {
+        string path = App.Path_(name);
+        File.Delete(path);
+        File.WriteAllBytes(path, data);
+        return path;
+    }
+}
