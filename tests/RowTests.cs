@@ -1,0 +1,106 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using SelbeVia;
+using Xunit;
+
+/// <summary>The rules the translation jobs rest on: file types, readable strings, search, the
+/// step-by-step translation dialog, the shield list.</summary>
+public class RowTests
+{
+    static void Open(MainForm form, string path)
+    {
+        using (new Dialogs(path))
+        {
+            App.Click(form, "打开文件OToolStripMenuItem");
+        }
+    }
+
+    [Fact]
+    public void FileTypeFollowsTheExtensionAndTheRscHeader()
+    {
+        MainForm form = App.Start();
+        string[][] cases = {
+            new[] { Files.Rsc("a.r01", "Open"), "rscascii" }, new[] { Files.URsc("u.rsc", "Open"), "erroruincode" },
+            new[] { Files.Text("b.dll", "x"), "errorexe" }, new[] { Files.Text("c.ini", "x"), "errorapp" },
+            new[] { Files.Text("d.class", "x"), "pyc" }, new[] { Files.Text("e.rs", "x"), "Note" } };
+        foreach (string[] c in cases)
+        {
+            App.Call(form, "FileTYPE", c[0]);
+            Assert.Equal(c[1], ddict.filetype);
+        }
+        App.Call(form, "FielExi", "py");
+        Assert.StartsWith("Py File(*.py)|*.py|Rsc File", ddict.fileFilter);
+        Assert.EndsWith("|全部文件(*.*)|*.*", ddict.fileFilter);
+        form.Close();
+    }
+
+    [Fact]
+    public void OnlyReadableTextCountsAsAPycString()
+    {
+        Assert.True(MainForm.IsChina("Line one\r\n\tline two"));
+        Assert.False(MainForm.IsChina("c\u0001\u0002"));
+        Assert.False(MainForm.IsChina("bad \uFFFD"));
+    }
+
+    [Fact]
+    public void SearchSelectsTheRowsThatContainTheTextAndCountsThem()
+    {
+        MainForm form = App.Start();
+        Open(form, Files.Text("menu.txt", "Open file\nSave\nopen all\n"));
+        ToolStripTextBox box = App.Get<ToolStripTextBox>(form, "toolTXT输入要搜索的内容");
+        box.Text = "OPEN";
+        Assert.Equal(new[] { 0, 2 }, App.List(form).SelectedIndices.Cast<int>().ToArray());
+        Assert.Equal("搜索结果：2", App.Get<ToolStripLabel>(form, "tool搜索结果").Text);
+        box.Text = "";
+        Assert.Empty(App.List(form).SelectedIndices);
+        form.Close();
+    }
+
+    [Fact]
+    public void StartTranslatingStepsThroughTheRowsAndTheTimerCopiesThemIntoTheList()
+    {
+        MainForm form = App.Start();
+        Open(form, Files.Rsc("steps.rsc", "Open", "Back", "Exit"));
+        System.Action<Form> type = f =>
+        {
+            f.Controls["txt译文"].Text = "打开";
+            ((Button)f.Controls["btn下一条"]).PerformClick();
+            Assert.Equal("Back", f.Controls["txt原文"].Text);
+            ((Button)f.Controls["btn下一条"]).PerformClick();
+            f.Controls["txt译文"].Text = "退出程序";
+            ((Button)f.Controls["btn关闭"]).PerformClick();
+        };
+        using (new Dialogs(type))
+        {
+            App.Click(form, "开始汉化KToolStripMenuItem");
+        }
+        App.Wait(() => App.Cell(form, 2, 2) != "");
+        Assert.Equal(new[] { "打开", "", "退出程序" }, App.List(form).Items.Cast<ListViewItem>().Select(i => i.SubItems[2].Text).ToArray());
+        Assert.Equal("10", App.Cell(form, 2, 5));
+        Assert.Equal("退出程序", ddict.ch[2]);
+        form.Close();
+    }
+
+    [Fact]
+    public void AShieldedTextIsSavedToTheListAndNoLongerListed()
+    {
+        MainForm form = App.Start();
+        string path = Files.Rsc("shield.rsc", "Open", "OK");
+        Open(form, path);
+        App.List(form).Items[1].Selected = true;
+        App.Click(form, "添加选中词条ToolStripMenuItem");
+        Assert.Equal(new[] { "OK" }, File.ReadAllLines(MainForm.ShieldPath));
+        using (Dialogs dialogs = new Dialogs())
+        {
+            App.Click(form, "显示屏蔽列表ToolStripMenuItem");
+            Assert.Contains(dialogs.Messages, m => m.EndsWith("全局屏蔽：1\nOK"));
+        }
+        form.Close();
+        form = new MainForm();
+        form.Show();
+        Open(form, path);
+        Assert.Equal(new[] { "Open" }, App.List(form).Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray());
+        form.Close();
+    }
+}
