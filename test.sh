@@ -7,7 +7,7 @@ dotnet build src/DataConversion/DataConversion.csproj -nologo -v q || exit 1
 dotnet build tests/SelbeVia.Tests.csproj -nologo -v q || exit 1
 export MONO_IOMAP=all
 out=$(mktemp)
-xvfb-run -a -s "-screen 0 1024x768x24" mono tests/bin/Debug/net48/xunit.console.exe tests/bin/Debug/net48/SelbeVia.Tests.dll -noshadow -xml "$out.xml" 2>&1 | tee "$out"
+xvfb-run -a -s "-screen 0 1024x768x24" mono tests/bin/Debug/net48/xunit.console.exe tests/bin/Debug/net48/SelbeVia.Tests.dll -noshadow -xml "$out.xml" "$@" 2>&1 | tee "$out"
 line=$(grep -E "Total: [0-9]+" "$out" | tail -1)
 total=$(echo "$line" | sed -E 's/.*Total: ([0-9]+).*/\1/')
 failed=$(echo "$line" | sed -E 's/.*Failed: ([0-9]+).*/\1/')

@@ -406,15 +406,18 @@ namespace SelbeVia
         }
 
         /// <summary>
-        /// 保存后自动导出字典并提示新的翻译
+        /// 保存后自动导出字典并提示新的翻译（在界面线程上执行，提示窗口不会在两个线程上同时打开）
         /// </summary>
         private void UpictFile()
         {
-            if (SetDict.iszddcdict == "true")
+            Invoke((MethodInvoker)delegate
             {
-                zddcddict();
-            }
-            isifnewdict();
+                if (SetDict.iszddcdict == "true")
+                {
+                    zddcddict();
+                }
+                isifnewdict();
+            });
         }
         #endregion
 

@@ -24,7 +24,7 @@ public static class App
     {
         foreach (string name in new[] { "MySet.xml", "Shield.txt", "Ddict.ict" })
         {
-            pristine[name] = File.ReadAllBytes(Path.Combine(Bin, name));
+            pristine[name] = File.ReadAllBytes(Path.Combine(Repo, "src/Data", name));
         }
         Directory.CreateDirectory(Path.Combine(Work, "C:"));
         Link("C:", Path.Combine(Work, "c:"));
@@ -65,6 +65,7 @@ public static class App
         Set.Shield.Clear();
         MainForm.isregist = false;
         ddict.filetype = "";
+        ddict.intex = 0;
         File.WriteAllText(Path.Combine(Bin, "MySet.xml"), Setting(File.ReadAllText(Path.Combine(Bin, "MySet.xml")),
             new[] { "is自动检测更新", "false", "is退出时是否提示", "false", "is是否提示立即汉化", "false", "isQdictfile", "false", "isdictrjyn", "false" }.Concat(settings).ToArray()));
         MainForm form = new MainForm();
@@ -144,27 +145,41 @@ public static class App
 }
 
 /// <summary>
-/// Answers modal dialogs in the order they appear: a DialogResult presses that message box
-/// button, a string is the file name of a file dialog or the text of an input box, a string[]
-/// several file names, an Action&lt;Form&gt; does what it says. With no answer left a dialog is
-/// cancelled (a message box gets OK or No). Every message box text is kept in Messages.
+/// Answers modal dialogs while it lives: a message box whose text contains a Reply's text gets
+/// that Reply's button, any other message box OK (or No); file dialogs, input boxes and the
+/// program's own dialogs take the other answers in the order they appear: a string is a file
+/// name or the input text, a string[] several file names, an Action&lt;Form&gt; does what it says.
+/// A dialog with no answer left is cancelled. Outside any Dialogs every dialog is cancelled, so
+/// no test waits on one. Every message box text is kept in Messages.
 /// </summary>
 public sealed class Dialogs : IDisposable
 {
+    public sealed class Reply
+    {
+        public readonly string Text;
+        public readonly DialogResult Result;
+        public Reply(string text, DialogResult result) { Text = text; Result = result; }
+    }
+
+    static Dialogs current;
+    static readonly HashSet<Form> handled = new HashSet<Form>();
+    static readonly System.Threading.Timer timer = new System.Threading.Timer(_ => Poll(), null, 100, 100);
+
     public readonly List<string> Messages = new List<string>();
     readonly Queue<object> answers;
-    readonly HashSet<Form> handled = new HashSet<Form>();
-    readonly System.Threading.Timer timer;
+    readonly List<Reply> replies;
 
     public Dialogs(params object[] answers)
     {
-        this.answers = new Queue<object>(answers);
-        timer = new System.Threading.Timer(_ => Poll(), null, 100, 100);
+        replies = answers.OfType<Reply>().ToList();
+        this.answers = new Queue<object>(answers.Where(a => !(a is Reply)));
+        lock (handled)
+        {
+            current = this;
+        }
     }
 
-    public int Left { get { lock (answers) { return answers.Count; } } }
-
-    void Poll()
+    static void Poll()
     {
         Form[] forms;
         try
@@ -177,37 +192,64 @@ public sealed class Dialogs : IDisposable
         }
         foreach (Form form in forms)
         {
-            if (!form.Modal || !form.Visible)
+            if (!form.Modal || !form.Visible || !form.IsHandleCreated)
             {
                 continue;
             }
-            object answer;
-            lock (answers)
+            Dialogs dialogs;
+            object answer = null;
+            lock (handled)
             {
-                if (!handled.Add(form))
+                                if (!handled.Add(form))
                 {
                     continue;
                 }
-                answer = answers.Count > 0 ? answers.Dequeue() : null;
+                dialogs = current;
+                if (dialogs != null && !form.GetType().FullName.EndsWith("MessageBoxForm") && dialogs.answers.Count > 0)
+                {
+                    answer = dialogs.answers.Dequeue();
+                }
             }
-            form.BeginInvoke((Action)(() => Answer(form, answer)));
+            form.BeginInvoke((Action)(() =>
+            {
+                try
+                {
+                    Answer(dialogs, form, answer);
+                }
+                catch (Exception e)
+                {
+                    // A failed answer closes the dialog, so the test fails instead of waiting.
+                    if (dialogs != null)
+                    {
+                        lock (dialogs.Messages)
+                        {
+                            dialogs.Messages.Add("answer failed: " + e);
+                        }
+                    }
+                    form.Close();
+                }
+            }));
         }
     }
 
-    void Answer(Form form, object answer)
+    static void Answer(Dialogs dialogs, Form form, object answer)
     {
         string type = form.GetType().FullName;
         if (type.EndsWith("MessageBoxForm"))
         {
-            lock (Messages)
+            string text = (string)form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            Reply reply = dialogs == null ? null : dialogs.replies.FirstOrDefault(r => text.Contains(r.Text));
+            if (dialogs != null)
             {
-                Messages.Add(form.Text + ": " + form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
+                lock (dialogs.Messages)
+                {
+                    dialogs.Messages.Add(form.Text + ": " + text);
+                }
             }
             Button[] buttons = form.Controls.OfType<Button>().ToArray();
-            string want = answer is DialogResult ? answer.ToString() : null;
-            Button button = buttons.FirstOrDefault(b => b.Text.Replace("&", "") == want)
+            Button button = buttons.FirstOrDefault(b => reply != null && b.Text.Replace("&", "") == reply.Result.ToString())
                          ?? buttons.FirstOrDefault(b => b.Text == "OK") ?? buttons.FirstOrDefault(b => b.Text == "No") ?? buttons.Last();
-            button.PerformClick();
+            Press(button);
         }
         else if (type.EndsWith("DialogForm"))
         {
@@ -220,7 +262,7 @@ public sealed class Dialogs : IDisposable
             string text = answer is string[] ? string.Join(" ", ((string[])answer).Select(a => "\"" + a + "\"")) : (string)answer;
             FieldInfo box = typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance);
             ((ComboBox)box.GetValue(dialog)).Text = text;
-            ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
+            Press((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog));
         }
         else if (answer is Action<Form>)
         {
@@ -229,7 +271,7 @@ public sealed class Dialogs : IDisposable
         else if (answer is string && form.Controls.OfType<TextBox>().Any())
         {
             form.Controls.OfType<TextBox>().First().Text = (string)answer;
-            form.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
+            Press(form.Controls.OfType<Button>().First(b => b.Text == "OK"));
         }
         else
         {
@@ -237,8 +279,25 @@ public sealed class Dialogs : IDisposable
         }
     }
 
+    /// <summary>Clicks a button even before its window is shown (PerformClick would not).</summary>
+    public static void Press(Control form, string name)
+    {
+        Press((Button)form.Controls.Find(name, true)[0]);
+    }
+
+    static void Press(Button button)
+    {
+        typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(button, new object[] { EventArgs.Empty });
+    }
+
     public void Dispose()
     {
-        timer.Dispose();
+        lock (handled)
+        {
+            if (current == this)
+            {
+                current = null;
+            }
+        }
     }
 }

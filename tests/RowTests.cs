@@ -65,15 +65,16 @@ public class RowTests
         System.Action<Form> type = f =>
         {
             f.Controls["txt译文"].Text = "打开";
-            ((Button)f.Controls["btn下一条"]).PerformClick();
+            Dialogs.Press(f, "btn下一条");
             Assert.Equal("Back", f.Controls["txt原文"].Text);
-            ((Button)f.Controls["btn下一条"]).PerformClick();
+            Dialogs.Press(f, "btn下一条");
             f.Controls["txt译文"].Text = "退出程序";
-            ((Button)f.Controls["btn关闭"]).PerformClick();
+            Dialogs.Press(f, "btn关闭");
         };
-        using (new Dialogs(type))
+        using (Dialogs dialogs = new Dialogs(type))
         {
             App.Click(form, "开始汉化KToolStripMenuItem");
+            Assert.Empty(dialogs.Messages);
         }
         App.Wait(() => App.Cell(form, 2, 2) != "");
         Assert.Equal(new[] { "打开", "", "退出程序" }, App.List(form).Items.Cast<ListViewItem>().Select(i => i.SubItems[2].Text).ToArray());

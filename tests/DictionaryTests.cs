@@ -1,0 +1,229 @@
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using SelbeVia;
+using Xunit;
+
+/// <summary>Dictionary jobs (GAPS C) on files opened from the main window.</summary>
+public class DictionaryTests
+{
+    static void Open(MainForm form, string path, params object[] more)
+    {
+        using (new Dialogs(new object[] { path }.Concat(more).ToArray()))
+        {
+            App.Click(form, "打开文件OToolStripMenuItem");
+        }
+    }
+
+    static string[] Translations(MainForm form)
+    {
+        return App.List(form).Items.Cast<ListViewItem>().Select(i => i.SubItems[2].Text).ToArray();
+    }
+
+    static string Dict(string name, params string[] lines)
+    {
+        return Files.Write(name, Encoding.UTF8.GetBytes(string.Join("\n", lines) + "\n"));
+    }
+
+    [Fact]
+    public void ImportMatchesCaseAndEscapedLineBreaksAndOffersSeveralCandidates()
+    {
+        MainForm form = App.Start();
+        using (Dialogs dialogs = new Dialogs())
+        {
+            App.Click(form, "导入字典RToolStripMenuItem");
+            Assert.Contains(dialogs.Messages, m => m.Contains("请选择要汉化的文件"));
+        }
+        Open(form, Files.Rsc("import.rsc", "Open", "Line\nTwo", "Help"));
+        string dict = Dict("import.ict", "|open|注释", "OPEN|打开", "line\\ntwo|第一行\\n第二行", "open|开启");
+        using (new Dialogs(dict))
+        {
+            App.Click(form, "导入字典RToolStripMenuItem");
+        }
+        Assert.Equal(new[] { "开启", "第一行\\n第二行", "" }, Translations(form));
+        Assert.True(App.Get<ToolStripDropDownButton>(form, "toolStripDropDownButton字典操作").Available);
+        Assert.Equal(System.Drawing.Color.RoyalBlue, App.List(form).Items[0].BackColor);
+
+        App.List(form).SelectedIndices.Clear();
+        App.List(form).Items[0].Selected = true;
+        ToolStripComboBox candidates = App.Get<ToolStripComboBox>(form, "tool多个翻译显示");
+        Assert.Equal(new object[] { "打开", "开启" }, candidates.Items.Cast<object>().ToArray());
+        candidates.SelectedIndex = 0;
+        Assert.Equal("打开", App.Cell(form, 0, 2));
+
+        App.Click(form, "显示有多个翻译的行ToolStripMenuItem");
+        Assert.Equal(new[] { 0 }, App.List(form).SelectedIndices.Cast<int>().ToArray());
+        App.Click(form, "清除所有多个翻译的行ToolStripMenuItem");
+        Assert.Empty(App.List(form).SelectedIndices);
+        Assert.Equal(App.List(form).BackColor, App.List(form).Items[0].BackColor);
+        form.Close();
+    }
+
+    [Fact]
+    public void DatDictionaryIsDecryptedWithTheProgramKey()
+    {
+        MainForm form = App.Start();
+        Open(form, Files.Rsc("dat.rsc", "Open", "Help"));
+        string dat = App.Path_("dict.dat");
+        MainForm.CryptoHelp.EncryptFile(Dict("plain.ict", "open|打开", "help|帮助"), dat, "DICT_KEY_PLACEHOLDER");
+        using (new Dialogs(dat))
+        {
+            App.Click(form, "导入Dat字典ToolStripMenuItem");
+        }
+        Assert.Equal(new[] { "打开", "帮助" }, Translations(form));
+        form.Close();
+    }
+
+    [Fact]
+    public void ExportedDictionaryImportsBackToTheSameTranslations()
+    {
+        MainForm form = App.Start();
+        string path = Files.Text("export.txt", "Open\nSave\nHelp\n");
+        Open(form, path);
+        TranslateTests.Translate(form, 0, "打开");
+        TranslateTests.Translate(form, 2, "帮助");
+        string exported = App.Path_("export.ict");
+        using (new Dialogs(exported))
+        {
+            App.Click(form, "导出字典UToolStripMenuItem");
+        }
+        Assert.Contains("Open|打开", File.ReadAllLines(exported));
+        Open(form, path);
+        Assert.Equal(new[] { "", "", "" }, Translations(form));
+        using (new Dialogs(exported))
+        {
+            App.Click(form, "导入字典RToolStripMenuItem");
+        }
+        Assert.Equal(new[] { "打开", "", "帮助" }, Translations(form));
+        form.Close();
+    }
+
+    [Fact]
+    public void BuiltInDictionaryIsOfferedOnOpenAndNewTranslationsAreAddedToIt()
+    {
+        MainForm form = App.Start("isQdictfile", "true", "isdictrjyn", "true");
+        Open(form, Files.Rsc("builtin.rsc", "Open", "Quit"), new Dialogs.Reply("自带字典", DialogResult.Yes));
+        Assert.Equal(new[] { "打开", "" }, Translations(form));
+        TranslateTests.Translate(form, 1, "退出程序");
+        using (Dialogs dialogs = new Dialogs(App.Path_("汉化-builtin.rsc"), new Dialogs.Reply("新的单词翻译", DialogResult.Yes)))
+        {
+            App.Click(form, "保存文件SToolStripMenuItem");
+            App.Wait(() => File.ReadAllText(Set.DdictPath).Contains("Quit|退出程序"));
+        }
+        Assert.Contains("Quit|退出程序", File.ReadAllLines(Set.DdictPath));
+        Assert.Contains("Quit|退出程序", File.ReadAllLines(Path.Combine(App.Work, "C:/builtin.rsc.ict")));
+        form.Close();
+    }
+
+    [Fact]
+    public void AMissingBuiltInDictionaryIsChosenWithFormAddIct()
+    {
+        string chosen = Dict("chosen.ict", "open|打开");
+        MainForm form = App.Start("isdictrjyn", "true", "DdictPath", "missing.ict");
+        Open(form, Files.Rsc("missing.rsc", "Open"));
+        TranslateTests.Translate(form, 0, "打开");
+        System.Action<Form> choose = f =>
+        {
+            f.Controls["txt字典路径"].Text = chosen;
+            Dialogs.Press(f, "btn确定");
+        };
+        using (Dialogs dialogs = new Dialogs(App.Path_("汉化-missing.rsc"), choose))
+        {
+            App.Click(form, "保存文件SToolStripMenuItem");
+            App.Wait(() => File.ReadAllText(Set.xmlpath).Contains(chosen));
+            Assert.Contains(dialogs.Messages, m => m.Contains("软件自带字典文件不存在"));
+        }
+        Assert.Contains("<DdictPath>" + chosen + "</DdictPath>", File.ReadAllText(Set.xmlpath));
+        form.Close();
+    }
+
+    [Fact]
+    public void MakeDictionaryWritesTheRowsAndOpensTheChosenEditor()
+    {
+        string editor = App.Path_("editor.sh");
+        File.WriteAllText(editor, "#!/bin/sh\necho \"$1\" > \"$1.opened\"\n");
+        System.Diagnostics.Process.Start("chmod", "+x " + editor).WaitForExit();
+        string folder = App.Path_("dicts") + "/";
+        MainForm form = App.Start("DdictSavePath", folder, "is请选择制作字典时使用的文本编辑器", editor);
+        Open(form, Files.Text("make.txt", "Open\nSave\n"));
+        TranslateTests.Translate(form, 0, "打开");
+        App.Click(form, "制作字典MToolStripMenuItem");
+        string made = folder + "make.txt.ict";
+        Assert.Contains("Open|打开", File.ReadAllLines(made));
+        Assert.Contains("Save|", File.ReadAllLines(made));
+        Assert.True(App.Wait(() => File.Exists(made + ".opened")));
+        form.Close();
+    }
+
+    [Fact]
+    public void ResourceTextHoldsEveryOriginal()
+    {
+        MainForm form = App.Start();
+        Open(form, Files.Rsc("res.rsc", "Open", "Help"));
+        string text = App.Path_("res.txt");
+        using (new Dialogs(text))
+        {
+            App.Click(form, "保存资源文件到TXTRToolStripMenuItem");
+        }
+        Assert.Equal(new[] { "Open", "Help" }, File.ReadAllLines(text).Take(2).ToArray());
+        form.Close();
+    }
+
+    [Fact]
+    public void MergedDictionaryKeepsTheFirstOfLinesThatDifferOnlyInCase()
+    {
+        MainForm form = App.Start();
+        string a = Dict("a.ict", "|comment", "Open|打开", "Help|帮助"), b = Dict("b.ict", "open|打开", "Exit|退出");
+        string merged = App.Path_("merged.ict");
+        App.Click(form, "合并字典HToolStripMenuItem");
+        Form merge = Application.OpenForms.OfType<DdictMake>().Single();
+        using (new Dialogs(new[] { a, b }, merged))
+        {
+            Dialogs.Press(merge, "btn添加字典");
+            Dialogs.Press(merge, "btn合并字典");
+        }
+        Assert.Equal(new[] { "Open|打开", "Help|帮助", "Exit|退出" }, File.ReadAllLines(merged));
+        merge.Close();
+        form.Close();
+    }
+
+    [Fact]
+    public void ChineseConversionShowsTheErrorMonoGivesAndKeepsTheText()
+    {
+        MainForm form = App.Start();
+        Open(form, Files.Text("conv.txt", "Open\n"));
+        TranslateTests.Translate(form, 0, "简体");
+        using (Dialogs dialogs = new Dialogs())
+        {
+            App.Click(form, "简体转换到繁体ToolStripMenuItem");
+            Assert.Contains(dialogs.Messages, m => m.Contains("简繁转换出错"));
+        }
+        Assert.Equal("简体", App.Cell(form, 0, 2));
+        form.Close();
+    }
+
+    [Fact]
+    public void AutoExportedDictionaryIsOfferedBackAfterAnUnfinishedRun()
+    {
+        MainForm form = App.Start();
+        string path = Files.Rsc("crash.rsc", "Open", "Help");
+        Open(form, path);
+        TranslateTests.Translate(form, 1, "帮助");
+        App.Call(form, "timer自动导出字典_Tick", null, System.EventArgs.Empty);
+        Assert.Contains("Help|帮助", File.ReadAllLines(Path.Combine(App.Bin, "Exit.ict")));
+        Assert.Equal("false", File.ReadAllLines(Path.Combine(App.Bin, "Exit.bin"), Encoding.Unicode)[0]);
+
+        MainForm again;
+        using (Dialogs dialogs = new Dialogs(new Dialogs.Reply("没有正常退出", DialogResult.Yes)))
+        {
+            again = new MainForm();
+            again.Show();
+            Assert.Contains(dialogs.Messages, m => m.Contains(path));
+        }
+        Assert.Equal("SelbeVia-" + path, again.Text);
+        Assert.Equal(new[] { "", "帮助" }, Translations(again));
+        again.Close();
+        form.Close();
+    }
+}
