@@ -7,7 +7,7 @@ using System.Text;
 
 public static class Files
 {
-    /// <summary>A compressed ("A码") RSC of up to 7 texts: header, one single-string resource per text, index table.</summary>
+    /// <summary>A compressed ("A码") RSC: header, one single-string resource per text, index table.</summary>
     public static string Rsc(string name, params string[] texts)
     {
         List<byte> data = new List<byte>();
@@ -15,7 +15,12 @@ public static class Files
         data.AddRange(new byte[12]);
         data.Add(0);
         data.AddRange(new byte[2]);
-        data.AddRange(new byte[] { (byte)((1 << texts.Length) - 1) });
+        byte[] flags = new byte[1 + texts.Length / 8];
+        for (int i = 0; i < texts.Length; i++)
+        {
+            flags[i / 8] |= (byte)(1 << (i % 8));
+        }
+        data.AddRange(flags);
         List<int> offsets = new List<int>();
         foreach (string text in texts)
         {
