@@ -234,6 +234,9 @@ public sealed class Dialogs : IDisposable
 
     static void Answer(Dialogs dialogs, Form form, object answer)
     {
+        // Mono's finalizer of an undisposed dialog lays out its owner on the finalizer thread and
+        // can crash the run at unload; the dialogs are let go without it.
+        GC.SuppressFinalize(form);
         string type = form.GetType().FullName;
         if (type.EndsWith("MessageBoxForm"))
         {
