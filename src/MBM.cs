@@ -47,13 +47,13 @@ namespace SelbeVia
                     // Drops the last four characters, the ".mbm" extension, to name the folder.
                     DirectoryInfo selectmbmmulu = new DirectoryInfo(fQ.DirectoryName + "\\" +  fQ.Name.Substring(0, fQ.Name.Length-4));
                     selectmbmmulu.Create();
-                    // This folder argument has no separator between directory and name, unlike the
-                    // one created above; for C:\ both give the same path.
-                    mbmuppa.mbmup2("\"" + selectMBMpath + "\"", Application.StartupPath, fQ.DirectoryName + fQ.Name.Substring(0, fQ.Name.Length - 4));
+                    // The folder is the one created above, with a separator between directory and name
+                    // (DirectoryName has no trailing one except on a Windows drive root).
+                    mbmuppa.mbmup2("\"" + selectMBMpath + "\"", Application.StartupPath, fQ.DirectoryName + "\\" + fQ.Name.Substring(0, fQ.Name.Length - 4));
                     // The packing batch writes its output to a new file with the prefix 已经修改 on
                     // C:, leaving the copied file as it is.
-                    mbmuppa.mbmpa("C:\\已经修改" + fi.Name, Application.StartupPath, fQ.DirectoryName + fQ.Name.Substring(0, fQ.Name.Length - 4));
-                    Process.Start("explorer.exe", fQ.DirectoryName + fQ.Name.Substring(0, fQ.Name.Length - 4));
+                    mbmuppa.mbmpa("C:\\已经修改" + fi.Name, Application.StartupPath, fQ.DirectoryName + "\\" + fQ.Name.Substring(0, fQ.Name.Length - 4));
+                    Process.Start("explorer.exe", fQ.DirectoryName + "\\" + fQ.Name.Substring(0, fQ.Name.Length - 4));
                 }
                 else
                 {

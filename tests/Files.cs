@@ -25,8 +25,12 @@ public static class Files
         foreach (string text in texts)
         {
             offsets.Add(data.Count);
-            data.Add((byte)text.Length);
-            data.AddRange(Encoding.ASCII.GetBytes(text));
+            // Chinese text is a Unicode run: 0x0F, UTF-16 big-endian, 0xE0.
+            byte[] bytes = text.Any(c => c > 127)
+                ? new byte[] { 0x0F }.Concat(Encoding.BigEndianUnicode.GetBytes(text)).Concat(new byte[] { 0xE0 }).ToArray()
+                : Encoding.ASCII.GetBytes(text);
+            data.Add((byte)bytes.Length);
+            data.AddRange(bytes);
         }
         offsets.Add(data.Count);
         foreach (int offset in offsets)
@@ -93,6 +97,36 @@ public static class Files
             at += text.Length * 2 + 6;
         }
         return Write(name, data);
+    }
+
+    /// <summary>A Symbian multi-bitmap file: UIDs, trailer offset, one header per bitmap, trailer.</summary>
+    public static string Mbm(string name, params int[] widthHeightBpp)
+    {
+        List<byte> data = new List<byte>();
+        foreach (uint value in new uint[] { 0x10000037, 0x10000042, 0, 0, 0 })
+        {
+            data.AddRange(BitConverter.GetBytes(value));
+        }
+        List<int> starts = new List<int>();
+        for (int i = 0; i < widthHeightBpp.Length; i += 3)
+        {
+            starts.Add(data.Count);
+            foreach (int value in new[] { 40, 40, widthHeightBpp[i], widthHeightBpp[i + 1], 0, 0, widthHeightBpp[i + 2], 1, 0, 0 })
+            {
+                data.AddRange(BitConverter.GetBytes(value));
+            }
+        }
+        byte[] trailer = BitConverter.GetBytes(data.Count);
+        for (int i = 0; i < 4; i++)
+        {
+            data[16 + i] = trailer[i];
+        }
+        data.AddRange(BitConverter.GetBytes(starts.Count));
+        foreach (int start in starts)
+        {
+            data.AddRange(BitConverter.GetBytes(start));
+        }
+        return Write(name, data.ToArray());
     }
 
     public static string Text(string name, string text)

@@ -1,0 +1,165 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using SelbeVia;
+using Xunit;
+
+/// <summary>Tool windows started from the main window, and the DataConversion program (GAPS D).</summary>
+public class ToolTests
+{
+    static T Window<T>(MainForm main, string menu) where T : Form
+    {
+        App.Click(main, menu);
+        return Application.OpenForms.OfType<T>().Last();
+    }
+
+    static void Press(Form form, string button, params object[] answers)
+    {
+        using (new Dialogs(answers))
+        {
+            Dialogs.Press(form, button);
+            Application.DoEvents();
+        }
+    }
+
+    [Fact]
+    public void RscDictionaryPairsTheEnglishAndTranslatedStrings()
+    {
+        MainForm main = App.Start();
+        RscToIct tool = Window<RscToIct>(main, "toolStripMenuItem5提取字典");
+        string ict = App.Path_("rsc.ict");
+        Press(tool, "btn打开英文版RSC", Files.Rsc("en.rsc", "Open", "Help", "OK"));
+        Press(tool, "btn打开汉化版RSC", Files.Rsc("zh.rsc", "打开", "帮助", "OK"));
+        Press(tool, "btn导出字典", ict);
+        Assert.Equal(new[] { "Open|打开", "Help|帮助" }, File.ReadAllLines(ict).Where(l => !l.StartsWith("|")).ToArray());
+        string help = null;
+        Press(tool, "btn帮助", (Action<Form>)(f => { help = f.Text; f.Close(); }));
+        Assert.Equal("RSC 文件提取字典帮助", help);
+        tool.Close();
+        main.Close();
+    }
+
+    [Fact]
+    public void ExeDictionaryAndAutomaticTranslationCarryTheOldTranslationsToTheNewExe()
+    {
+        MainForm main = App.Start();
+        string en = Files.Exe("old-en.exe", "Open", "Options"), zh = Files.Exe("old-zh.exe", "打开  ", "选项     ");
+        EXEtoICTForm extract = Window<EXEtoICTForm>(main, "toolStripMenuItem6提取EXE字典");
+        string ict = App.Path_("exe.ict");
+        Press(extract, "btn选择旧版英文EXE", en);
+        Press(extract, "btn选择旧版中文EXE", zh);
+        Press(extract, "btn提取EXE字典", ict);
+        Assert.Equal(new[] { "Open|打开  ", "Options|选项     " }, File.ReadAllLines(ict).Take(2).ToArray());
+        extract.Close();
+
+        string newer = Files.Exe("new-en.exe", "About", "Options", "Open"), saved = App.Path_("new-zh.exe");
+        File.Delete(saved);
+        EXEAutoHHform auto = Window<EXEAutoHHform>(main, "eXE自动汉化AToolStripMenuItem");
+        Press(auto, "btn选择旧版英文EXE", en);
+        Press(auto, "btn选择旧版中文EXE", zh);
+        Press(auto, "btn选择新版EXE", newer);
+        Press(auto, "btn自动汉化", saved);
+        string text = Encoding.Unicode.GetString(File.ReadAllBytes(saved));
+        Assert.Contains("About", text);
+        Assert.Contains("选项     ", text);
+        Assert.Contains("打开  ", text);
+        Assert.DoesNotContain("Open", text);
+        string help = null;
+        Press(auto, "btn帮助", (Action<Form>)(f => { help = f.Text; f.Close(); }));
+        Assert.Equal("自动汉化 EXE 帮助", help);
+        auto.Close();
+        main.Close();
+    }
+
+    [Fact]
+    public void UnpackRunsEveryChosenFileThroughElftranOnItsThread()
+    {
+        MainForm main = App.Start();
+        EXEup unpack = Window<EXEup>(main, "脱壳加壳UToolStripMenuItem1");
+        string a = Files.Exe("a.exe", "One"), b = Files.Exe("b.dll", "Two");
+        File.Delete(Path.Combine(App.Work, "C:/tep.exe"));
+        Press(unpack, "btn选择文件", (object)new[] { a, b });
+        Press(unpack, "btn脱壳");
+        ListBox files = (ListBox)unpack.Controls["listBox文件"];
+        Assert.True(App.Wait(() => files.Items.Cast<string>().All(f => f.StartsWith("无需脱壳："))));
+        Assert.Equal(new[] { "无需脱壳：" + a, "无需脱壳：" + b }, files.Items.Cast<string>().ToArray());
+        Assert.Equal(File.ReadAllBytes(b), File.ReadAllBytes(Path.Combine(App.Work, "C:/tep.exe")));
+        unpack.Close();
+        main.Close();
+    }
+
+    [Fact]
+    public void ASignedRscShowsItsSignatureAndStillReads()
+    {
+        MainForm main = App.Start();
+        rscSignForm sign = Window<rscSignForm>(main, "签名ToolStripMenuItem");
+        string path = Files.Rsc("tosign.rsc", "Open", "Help"), signed = App.Path_("signed.rsc");
+        File.Delete(signed);
+        Press(sign, "btn打开RSC文件", path);
+        sign.Controls.Find("txt签名内容", true)[0].Text = "测试签名";
+        Press(sign, "btn签名文件", signed);
+        sign.Close();
+        Assert.Equal("测试签名", new rscSign().ViewSign(signed));
+        Assert.Equal("", new rscSign().ViewSign(path));
+        using (new Dialogs(signed))
+        {
+            App.Click(main, "打开文件OToolStripMenuItem");
+        }
+        Assert.Equal(new[] { "Open", "Help" }, App.List(main).Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray());
+        using (Dialogs dialogs = new Dialogs())
+        {
+            App.Click(main, "查看签名VToolStripMenuItem");
+            Assert.Contains("签名内容：: 测试签名", dialogs.Messages);
+        }
+        main.Close();
+    }
+
+    [Fact]
+    public void MbmInfoIsReadBackAndTheBatchFilesAreWritten()
+    {
+        MainForm main = App.Start();
+        MBM mbm = Window<MBM>(main, "mBM汉化MToolStripMenuItem");
+        Press(mbm, "btn选择MBM文件", Files.Mbm("icons.mbm", 16, 16, 24, 32, 20, 12));
+        Assert.Equal(2, mbmuppa.imagenum);
+        Assert.Equal(new[] { "24", "12" }, mbmuppa.imagedepth.ToArray());
+        Assert.Equal(new[] { "16x16 pixels", "32x20 pixels" }, mbmuppa.imagesize.ToArray());
+        string folder = Path.Combine(App.Work, "C:/icons");
+        Assert.Contains("/u \"C:\\icons.mbm\" \"", File.ReadAllText(Path.Combine(folder, "解包MBM批量命令.bat"), Encoding.Default));
+        Assert.Contains("\\2.bmp\"", File.ReadAllText(Path.Combine(folder, "解包MBM批量命令.bat"), Encoding.Default));
+        Assert.Contains("/c12", File.ReadAllText(Path.Combine(folder, "打包MBM批量命令.bat"), Encoding.Default));
+        mbm.Close();
+        main.Close();
+    }
+
+    [Fact]
+    public void UntranslatedBytesAreShownAfterAFileIsOpen()
+    {
+        MainForm main = App.Start();
+        using (new Dialogs(Files.URsc("rest.rsc", "Open", "Close")))
+        {
+            App.Click(main, "打开文件OToolStripMenuItem");
+        }
+        FinallyWordForm rest = Window<FinallyWordForm>(main, "toolStripMenuItem14");
+        string hex = rest.Controls.Find("txtHex显示16进制数据", true)[0].Text;
+        Assert.Equal(1500 - 18, hex.Split(new[] { ' ', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries).Count(h => h.Length == 2));
+        rest.Close();
+        main.Close();
+    }
+
+    [Fact]
+    public void DataConversionTurnsADictionaryIntoTheOtherFormatAndBack()
+    {
+        var program = System.Reflection.Assembly.LoadFrom(Path.Combine(App.Repo, "src/DataConversion/bin/Debug/net48/DataConversion.exe")).EntryPoint;
+        string ict = Files.Text("dc.ict", "Open|打开\nHelp|帮助\n"), db = App.Path_("dc.txt"), back = App.Path_("dc-back.ict");
+        using (Dialogs dialogs = new Dialogs())
+        {
+            program.Invoke(null, new object[] { new[] { "-k", ict, db } });
+            program.Invoke(null, new object[] { new[] { "-f", db, back } });
+            Assert.Equal(2, dialogs.Messages.Count(m => m.Contains("转换完成")));
+        }
+        Assert.Equal("【Open：：打开】", File.ReadAllLines(db)[0]);
+        Assert.Equal(new[] { "Open|打开", "Help|帮助" }, File.ReadAllLines(back).Take(2).ToArray());
+    }
+}
