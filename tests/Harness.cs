@@ -31,7 +31,7 @@ public static class App
         Link("C:/tep.exe", Path.Combine(Work, "c:\\tep.exe"));
         File.Copy(Path.Combine(Repo, "stubs/elftran/elftran.exe"), Path.Combine(Work, "C:/elftran.exe"), true);
         Environment.CurrentDirectory = Work;
-        Environment.SetEnvironmentVariable("PATH", Path.Combine(Repo, "stubs/bin") + ":" + Environment.GetEnvironmentVariable("PATH"));
+        Environment.SetEnvironmentVariable("PATH", Path.Combine(Repo, "stubs/windows") + ":" + Environment.GetEnvironmentVariable("PATH"));
     }
 
     static void Link(string target, string link)
