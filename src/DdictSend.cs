@@ -58,9 +58,9 @@ namespace SelbeVia
             SmtpClient smtp = new SmtpClient();
 
             smtp.Credentials = new NetworkCredential("SMTP_USER_PLACEHOLDER", "SMTP_PASSWORD_PLACEHOLDER");
-            smtp.Port = 587;
-            smtp.Host = "smtp.gmail.com"; //设置smtp Server地址            
-            smtp.EnableSsl = true;//设置使用SSL加密
+            smtp.Port = int.Parse(Set.isSMTP端口);
+            smtp.Host = Set.isSMTP服务器; //设置smtp Server地址            
+            smtp.EnableSsl = Set.isSMTP使用SSL == "true";//设置使用SSL加密
 
 
 
@@ -85,7 +85,7 @@ namespace SelbeVia
 
             FileInfo fileInf = new FileInfo(filename);
 
-            FtpWebRequest reqFTP = (FtpWebRequest)WebRequest.Create(new Uri("ftp://203.0.113.10/汉化狂人汉化工具相关目录/字典分享目录/" + fileInf.Name));
+            FtpWebRequest reqFTP = (FtpWebRequest)WebRequest.Create(new Uri("ftp://" + Set.isFTP分享服务器 + "/汉化狂人汉化工具相关目录/字典分享目录/" + fileInf.Name));
             reqFTP.Credentials = new NetworkCredential(user, pass);
             reqFTP.KeepAlive = false;
             reqFTP.Method = WebRequestMethods.Ftp.UploadFile;
@@ -160,7 +160,7 @@ namespace SelbeVia
 
                 FileInfo fileInf2 = new FileInfo(Application.StartupPath + @"\ShareDdictInfo.xml");
 
-                FtpWebRequest reqFTP1 = (FtpWebRequest)WebRequest.Create(new Uri("ftp://203.0.113.10/汉化狂人汉化工具相关目录/软件更新文件夹/ShareDdictInfo.xml"));
+                FtpWebRequest reqFTP1 = (FtpWebRequest)WebRequest.Create(new Uri("ftp://" + Set.isFTP分享服务器 + "/汉化狂人汉化工具相关目录/软件更新文件夹/ShareDdictInfo.xml"));
                 reqFTP1.Credentials = new NetworkCredential(user, pass);
                 reqFTP1.KeepAlive = false;
                 reqFTP1.Method = WebRequestMethods.Ftp.UploadFile;
@@ -369,6 +369,8 @@ namespace SelbeVia
 
         private void DdictSend_Load(object sender, EventArgs e)
         {
+            // UploadXML adds to the downloaded share list, so it is fetched first.
+            is开始下载分享者信息的XML文件();
             try
             {
                 if (Set.is是否使用外挂语言 == "true")

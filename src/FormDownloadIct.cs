@@ -22,7 +22,7 @@ namespace SelbeVia
             /// <summary>
             /// These defaults are used by GetFileList unless FtpUpDown replaces them.
             /// </summary>
-            string ftpServerIP = "203.0.113.40";
+            string ftpServerIP = Set.isFTP下载服务器;
             string ftpUserID = "<FTP_USER>";
             string ftpPassword = "<FTP_PASSWORD>";
 

@@ -16,7 +16,8 @@ namespace SelbeVia
         /// </summary>
         private void 检查更新()
         {
-            Set.is把更新的XML文件下载到系统目录下用来保存系统路径 = Path.GetTempPath().TrimEnd('/', '\\');
+            // The share list downloaded here is the one DdictSend's UploadXML reads beside the exe.
+            Set.is把更新的XML文件下载到系统目录下用来保存系统路径 = Application.StartupPath;
             string updatePath = Set.is把更新的XML文件下载到系统目录下用来保存系统路径 + "\\Update.xml";
             try
             {

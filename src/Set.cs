@@ -95,6 +95,15 @@ namespace SelbeVia
         public static string is自动检测更新 = "true";
         #endregion
 
+        //分享字典上传的FTP服务器
+        public static string isFTP分享服务器 = "203.0.113.10";
+        //下载字典列表的FTP服务器
+        public static string isFTP下载服务器 = "203.0.113.40";
+        //发送邮件的SMTP服务器、端口、是否使用SSL
+        public static string isSMTP服务器 = "smtp.gmail.com";
+        public static string isSMTP端口 = "587";
+        public static string isSMTP使用SSL = "true";
+
         //是否自己添加签名
         public static string is是否自己添加签名 = "true";
         //固定的签名内容

@@ -32,6 +32,9 @@ public static class App
         File.Copy(Path.Combine(Repo, "stubs/elftran/elftran.exe"), Path.Combine(Work, "C:/elftran.exe"), true);
         Environment.CurrentDirectory = Work;
         Environment.SetEnvironmentVariable("PATH", Path.Combine(Repo, "stubs/windows") + ":" + Environment.GetEnvironmentVariable("PATH"));
+        // The web is reached only through the HTTP stand-in (Servers), on this machine.
+        Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + (Servers.Port + 2));
+        Environment.SetEnvironmentVariable("no_proxy", "127.0.0.1,localhost");
     }
 
     static void Link(string target, string link)
@@ -144,11 +147,46 @@ public static class App
     }
 }
 
+/// <summary>The stand-in servers of stubs/servers on 127.0.0.1 while it lives, and the settings
+/// that point the program at them.</summary>
+public sealed class Servers : IDisposable
+{
+    public const int Port = 22300;
+    public static readonly string Folder = Path.Combine(App.Work, "servers");
+    public static readonly string[] Settings = { "isFTP分享服务器", "127.0.0.1:" + Port, "isFTP下载服务器", "127.0.0.1:" + Port,
+        "isSMTP服务器", "127.0.0.1", "isSMTP端口", (Port + 1).ToString(), "isSMTP使用SSL", "false", "is自动检测更新", "true" };
+    readonly string pids;
+
+    public Servers()
+    {
+        if (Directory.Exists(Folder))
+        {
+            Directory.Delete(Folder, true);
+        }
+        var start = new System.Diagnostics.ProcessStartInfo("bash", "\"" + Path.Combine(App.Repo, "stubs/servers/start-all") + "\" \"" + Folder + "\" " + Port + " \"" + Path.Combine(App.Repo, "src/Data/Ddict.ict") + "\"");
+        start.UseShellExecute = false;
+        start.RedirectStandardOutput = true;
+        var process = System.Diagnostics.Process.Start(start);
+        pids = process.StandardOutput.ReadToEnd().Replace("\n", " ");
+        process.WaitForExit();
+        foreach (int port in new[] { Port, Port + 1, Port + 2 })
+        {
+            App.Wait(() => { try { new System.Net.Sockets.TcpClient("127.0.0.1", port).Close(); return true; } catch (Exception) { return false; } });
+        }
+    }
+
+    public void Dispose()
+    {
+        System.Diagnostics.Process.Start("kill", pids).WaitForExit();
+    }
+}
+
 /// <summary>
 /// Answers modal dialogs while it lives: a message box whose text contains a Reply's text gets
 /// that Reply's button, any other message box OK (or No); file dialogs, input boxes and the
 /// program's own dialogs take the other answers in the order they appear: a string is a file
-/// name or the input text, a string[] several file names, an Action&lt;Form&gt; does what it says.
+/// name or the input text, a string[] several file names, an Action&lt;Form&gt; does what it says
+/// (and the dialog is closed after it if still open).
 /// A dialog with no answer left is cancelled. Outside any Dialogs every dialog is cancelled, so
 /// no test waits on one. Every message box text is kept in Messages.
 /// </summary>
@@ -270,6 +308,10 @@ public sealed class Dialogs : IDisposable
         else if (answer is Action<Form>)
         {
             ((Action<Form>)answer)(form);
+            if (form.Visible)
+            {
+                form.Close();
+            }
         }
         else if (answer is string && form.Controls.OfType<TextBox>().Any())
         {
