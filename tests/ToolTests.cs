@@ -52,6 +52,9 @@ public class ToolTests
         Press(extract, "btn选择旧版中文EXE", zh);
         Press(extract, "btn提取EXE字典", ict);
         Assert.Equal(new[] { "Open|打开  ", "Options|选项     " }, File.ReadAllLines(ict).Take(2).ToArray());
+        string help = null;
+        Press(extract, "btn帮助", (Action<Form>)(f => { help = f.Controls[0].Text; f.Close(); }));
+        Assert.Equal(MainForm.formlang[61], help);
         extract.Close();
 
         string newer = Files.Exe("new-en.exe", "About", "Options", "Open"), saved = App.Path_("new-zh.exe");
@@ -66,7 +69,7 @@ public class ToolTests
         Assert.Contains("选项     ", text);
         Assert.Contains("打开  ", text);
         Assert.DoesNotContain("Open", text);
-        string help = null;
+        help = null;
         Press(auto, "btn帮助", (Action<Form>)(f => { help = f.Text; f.Close(); }));
         Assert.Equal("自动汉化 EXE 帮助", help);
         auto.Close();
