@@ -8,19 +8,6 @@ using Xunit;
 /// <summary>Dictionary jobs (GAPS C) on files opened from the main window.</summary>
 public class DictionaryTests
 {
-    static void Open(MainForm form, string path, params object[] more)
-    {
-        using (new Dialogs(new object[] { path }.Concat(more).ToArray()))
-        {
-            App.Click(form, "打开文件OToolStripMenuItem");
-        }
-    }
-
-    static string[] Translations(MainForm form)
-    {
-        return App.List(form).Items.Cast<ListViewItem>().Select(i => i.SubItems[2].Text).ToArray();
-    }
-
     static string Dict(string name, params string[] lines)
     {
         return Files.Write(name, Encoding.UTF8.GetBytes(string.Join("\n", lines) + "\n"));
@@ -35,13 +22,13 @@ public class DictionaryTests
             App.Click(form, "导入字典RToolStripMenuItem");
             Assert.Contains(dialogs.Messages, m => m.Contains("请选择要汉化的文件"));
         }
-        Open(form, Files.Rsc("import.rsc", "Open", "Line\nTwo", "Help"));
+        App.Open(form, Files.Rsc("import.rsc", "Open", "Line\nTwo", "Help"));
         string dict = Dict("import.ict", "|open|注释", "OPEN|打开", "line\\ntwo|第一行\\n第二行", "open|开启");
         using (new Dialogs(dict))
         {
             App.Click(form, "导入字典RToolStripMenuItem");
         }
-        Assert.Equal(new[] { "开启", "第一行\\n第二行", "" }, Translations(form));
+        Assert.Equal(new[] { "开启", "第一行\\n第二行", "" }, App.Column(form, 2));
         Assert.True(App.Get<ToolStripDropDownButton>(form, "toolStripDropDownButton字典操作").Available);
         Assert.Equal(System.Drawing.Color.RoyalBlue, App.List(form).Items[0].BackColor);
 
@@ -64,14 +51,14 @@ public class DictionaryTests
     public void DatDictionaryIsDecryptedWithTheProgramKey()
     {
         MainForm form = App.Start();
-        Open(form, Files.Rsc("dat.rsc", "Open", "Help"));
+        App.Open(form, Files.Rsc("dat.rsc", "Open", "Help"));
         string dat = App.Path_("dict.dat");
         MainForm.CryptoHelp.EncryptFile(Dict("plain.ict", "open|打开", "help|帮助"), dat, "DICT_KEY_PLACEHOLDER");
         using (new Dialogs(dat))
         {
             App.Click(form, "导入Dat字典ToolStripMenuItem");
         }
-        Assert.Equal(new[] { "打开", "帮助" }, Translations(form));
+        Assert.Equal(new[] { "打开", "帮助" }, App.Column(form, 2));
         form.Close();
     }
 
@@ -80,7 +67,7 @@ public class DictionaryTests
     {
         MainForm form = App.Start();
         string path = Files.Text("export.txt", "Open\nSave\nHelp\n");
-        Open(form, path);
+        App.Open(form, path);
         TranslateTests.Translate(form, 0, "打开");
         TranslateTests.Translate(form, 2, "帮助");
         string exported = App.Path_("export.ict");
@@ -89,13 +76,13 @@ public class DictionaryTests
             App.Click(form, "导出字典UToolStripMenuItem");
         }
         Assert.Contains("Open|打开", File.ReadAllLines(exported));
-        Open(form, path);
-        Assert.Equal(new[] { "", "", "" }, Translations(form));
+        App.Open(form, path);
+        Assert.Equal(new[] { "", "", "" }, App.Column(form, 2));
         using (new Dialogs(exported))
         {
             App.Click(form, "导入字典RToolStripMenuItem");
         }
-        Assert.Equal(new[] { "打开", "", "帮助" }, Translations(form));
+        Assert.Equal(new[] { "打开", "", "帮助" }, App.Column(form, 2));
         form.Close();
     }
 
@@ -103,8 +90,8 @@ public class DictionaryTests
     public void BuiltInDictionaryIsOfferedOnOpenAndNewTranslationsAreAddedToIt()
     {
         MainForm form = App.Start("isQdictfile", "true", "isdictrjyn", "true");
-        Open(form, Files.Rsc("builtin.rsc", "Open", "Quit"), new Dialogs.Reply("自带字典", DialogResult.Yes));
-        Assert.Equal(new[] { "打开", "" }, Translations(form));
+        App.Open(form, Files.Rsc("builtin.rsc", "Open", "Quit"), new Dialogs.Reply("自带字典", DialogResult.Yes));
+        Assert.Equal(new[] { "打开", "" }, App.Column(form, 2));
         TranslateTests.Translate(form, 1, "退出程序");
         using (Dialogs dialogs = new Dialogs(App.Path_("汉化-builtin.rsc"), new Dialogs.Reply("新的单词翻译", DialogResult.Yes)))
         {
@@ -121,7 +108,7 @@ public class DictionaryTests
     {
         string chosen = Dict("chosen.ict", "open|打开");
         MainForm form = App.Start("isdictrjyn", "true", "DdictPath", "missing.ict");
-        Open(form, Files.Rsc("missing.rsc", "Open"));
+        App.Open(form, Files.Rsc("missing.rsc", "Open"));
         TranslateTests.Translate(form, 0, "打开");
         System.Action<Form> choose = f =>
         {
@@ -146,7 +133,7 @@ public class DictionaryTests
         System.Diagnostics.Process.Start("chmod", "+x " + editor).WaitForExit();
         string folder = App.Path_("dicts") + "/";
         MainForm form = App.Start("DdictSavePath", folder, "is请选择制作字典时使用的文本编辑器", editor);
-        Open(form, Files.Text("make.txt", "Open\nSave\n"));
+        App.Open(form, Files.Text("make.txt", "Open\nSave\n"));
         TranslateTests.Translate(form, 0, "打开");
         App.Click(form, "制作字典MToolStripMenuItem");
         string made = folder + "make.txt.ict";
@@ -160,7 +147,7 @@ public class DictionaryTests
     public void ResourceTextHoldsEveryOriginal()
     {
         MainForm form = App.Start();
-        Open(form, Files.Rsc("res.rsc", "Open", "Help"));
+        App.Open(form, Files.Rsc("res.rsc", "Open", "Help"));
         string text = App.Path_("res.txt");
         using (new Dialogs(text))
         {
@@ -192,7 +179,7 @@ public class DictionaryTests
     public void ChineseConversionShowsTheErrorMonoGivesAndKeepsTheText()
     {
         MainForm form = App.Start();
-        Open(form, Files.Text("conv.txt", "Open\n"));
+        App.Open(form, Files.Text("conv.txt", "Open\n"));
         TranslateTests.Translate(form, 0, "简体");
         using (Dialogs dialogs = new Dialogs())
         {
@@ -208,7 +195,7 @@ public class DictionaryTests
     {
         MainForm form = App.Start();
         string path = Files.Rsc("crash.rsc", "Open", "Help");
-        Open(form, path);
+        App.Open(form, path);
         TranslateTests.Translate(form, 1, "帮助");
         App.Call(form, "timer自动导出字典_Tick", null, System.EventArgs.Empty);
         Assert.Contains("Help|帮助", File.ReadAllLines(Path.Combine(App.Bin, "Exit.ict")));
@@ -222,7 +209,7 @@ public class DictionaryTests
             Assert.Contains(dialogs.Messages, m => m.Contains(path));
         }
         Assert.Equal("SelbeVia-" + path, again.Text);
-        Assert.Equal(new[] { "", "帮助" }, Translations(again));
+        Assert.Equal(new[] { "", "帮助" }, App.Column(again, 2));
         again.Close();
         form.Close();
     }

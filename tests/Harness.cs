@@ -124,6 +124,20 @@ public static class App
         Application.DoEvents();
     }
 
+    /// <summary>Opens a file through the open menu, answering its dialog and then the others.</summary>
+    public static void Open(MainForm form, string path, params object[] more)
+    {
+        using (new Dialogs(new object[] { path }.Concat(more).ToArray()))
+        {
+            Click(form, "打开文件OToolStripMenuItem");
+        }
+    }
+
+    public static string[] Column(MainForm form, int column)
+    {
+        return List(form).Items.Cast<ListViewItem>().Select(i => i.SubItems[column].Text).ToArray();
+    }
+
     public static ListView List(MainForm form)
     {
         return Get<ListView>(form, "listView1");

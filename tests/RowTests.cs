@@ -8,14 +8,6 @@ using Xunit;
 /// step-by-step translation dialog, the shield list.</summary>
 public class RowTests
 {
-    static void Open(MainForm form, string path)
-    {
-        using (new Dialogs(path))
-        {
-            App.Click(form, "打开文件OToolStripMenuItem");
-        }
-    }
-
     [Fact]
     public void FileTypeFollowsTheExtensionAndTheRscHeader()
     {
@@ -47,7 +39,7 @@ public class RowTests
     public void SearchSelectsTheRowsThatContainTheTextAndCountsThem()
     {
         MainForm form = App.Start();
-        Open(form, Files.Text("menu.txt", "Open file\nSave\nopen all\n"));
+        App.Open(form, Files.Text("menu.txt", "Open file\nSave\nopen all\n"));
         ToolStripTextBox box = App.Get<ToolStripTextBox>(form, "toolTXT输入要搜索的内容");
         box.Text = "OPEN";
         Assert.Equal(new[] { 0, 2 }, App.List(form).SelectedIndices.Cast<int>().ToArray());
@@ -61,7 +53,7 @@ public class RowTests
     public void StartTranslatingStepsThroughTheRowsAndTheTimerCopiesThemIntoTheList()
     {
         MainForm form = App.Start();
-        Open(form, Files.Rsc("steps.rsc", "Open", "Back", "Exit"));
+        App.Open(form, Files.Rsc("steps.rsc", "Open", "Back", "Exit"));
         System.Action<Form> type = f =>
         {
             f.Controls["txt译文"].Text = "打开";
@@ -88,7 +80,7 @@ public class RowTests
     {
         MainForm form = App.Start();
         string path = Files.Rsc("shield.rsc", "Open", "OK");
-        Open(form, path);
+        App.Open(form, path);
         App.List(form).Items[1].Selected = true;
         App.Click(form, "添加选中词条ToolStripMenuItem");
         Assert.Equal(new[] { "OK" }, File.ReadAllLines(MainForm.ShieldPath));
@@ -100,7 +92,7 @@ public class RowTests
         form.Close();
         form = new MainForm();
         form.Show();
-        Open(form, path);
+        App.Open(form, path);
         Assert.Equal(new[] { "Open" }, App.List(form).Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray());
         form.Close();
     }

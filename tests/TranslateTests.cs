@@ -8,14 +8,6 @@ using Xunit;
 /// <summary>Open, translate a row, save, reopen: one test per file type (GAPS B).</summary>
 public class TranslateTests
 {
-    static void Open(MainForm form, string path)
-    {
-        using (new Dialogs(path))
-        {
-            App.Click(form, "打开文件OToolStripMenuItem");
-        }
-    }
-
     /// <summary>Double-clicks a row and types the translation into the input box.</summary>
     internal static void Translate(MainForm form, int row, string text)
     {
@@ -36,25 +28,20 @@ public class TranslateTests
         return dialogs;
     }
 
-    static string[] Column(MainForm form, int column)
-    {
-        return App.List(form).Items.Cast<ListViewItem>().Select(i => i.SubItems[column].Text).ToArray();
-    }
-
     [Fact]
     public void CompressedRscIsRebuiltWithTheTranslationAndSigned()
     {
         MainForm form = App.Start();
-        Open(form, Files.Rsc("menu.rsc", "Open", "Save file", "Open"));
+        App.Open(form, Files.Rsc("menu.rsc", "Open", "Save file", "Open"));
         Assert.Equal("rscascii", ddict.filetype);
-        Assert.Equal(new[] { "Open", "Save file", "Open" }, Column(form, 1));
+        Assert.Equal(new[] { "Open", "Save file", "Open" }, App.Column(form, 1));
         Translate(form, 0, "打开");
-        Assert.Equal(new[] { "打开", "", "打开" }, Column(form, 2));
+        Assert.Equal(new[] { "打开", "", "打开" }, App.Column(form, 2));
         string saved = App.Path_("汉化-menu.rsc");
         using (Save(form, saved)) { }
         Assert.StartsWith("本文件使用 SelbeVia 汉化", new rscSign().ViewSign(saved));
-        Open(form, saved);
-        Assert.Equal(new[] { "打开", "Save file", "打开" }, Column(form, 1));
+        App.Open(form, saved);
+        Assert.Equal(new[] { "打开", "Save file", "打开" }, App.Column(form, 1));
         form.Close();
     }
 
@@ -63,15 +50,15 @@ public class TranslateTests
     {
         MainForm form = App.Start();
         string path = Files.URsc("ucode.rsc", "Open", "Close");
-        Open(form, path);
+        App.Open(form, path);
         Assert.Equal("erroruincode", ddict.filetype);
-        Assert.Equal(new[] { "Open", "Close" }, Column(form, 1));
+        Assert.Equal(new[] { "Open", "Close" }, App.Column(form, 1));
         Translate(form, 1, "关闭");
         string saved = App.Path_("汉化-ucode.rsc");
         using (Save(form, saved)) { }
         byte[] before = File.ReadAllBytes(path), after = File.ReadAllBytes(saved);
         Assert.Equal(before.Length, after.Length);
-        Open(form, saved);
+        App.Open(form, saved);
         Assert.StartsWith("关闭", App.Cell(form, 1, 1));
         Assert.Equal("Open", App.Cell(form, 0, 1));
         form.Close();
@@ -81,14 +68,14 @@ public class TranslateTests
     public void PySourceGetsTheTranslationAsUnicodeEscapes()
     {
         MainForm form = App.Start();
-        Open(form, Files.Text("demo.py", "print(\"Open file\")\nx = 'Save'  # 'no'\ny = \"\\u6587\\u4ef6\"\n"));
+        App.Open(form, Files.Text("demo.py", "print(\"Open file\")\nx = 'Save'  # 'no'\ny = \"\\u6587\\u4ef6\"\n"));
         Assert.Equal("py", ddict.filetype);
-        Assert.Equal(new[] { "Open file", "Save", "文件" }, Column(form, 1));
+        Assert.Equal(new[] { "Open file", "Save", "文件" }, App.Column(form, 1));
         Translate(form, 0, "打开文件");
         string saved = App.Path_("汉化-demo.py");
         using (Save(form, saved)) { }
         Assert.Equal("print(\"\\u6253\\u5F00\\u6587\\u4EF6\")\nx = 'Save'  # 'no'\ny = \"\\u6587\\u4ef6\"\n", File.ReadAllText(saved));
-        Open(form, saved);
+        App.Open(form, saved);
         Assert.Equal("打开文件", App.Cell(form, 0, 1));
         form.Close();
     }
@@ -97,22 +84,22 @@ public class TranslateTests
     public void PycAndClassStringsAreRewrittenWithTheirNewLength()
     {
         MainForm form = App.Start();
-        Open(form, Files.Pyc("demo.pyc", "Hello world", "Quit"));
+        App.Open(form, Files.Pyc("demo.pyc", "Hello world", "Quit"));
         Assert.Equal("pyc", ddict.filetype);
-        Assert.Equal(new[] { "Hello world", "Quit" }, Column(form, 1));
+        Assert.Equal(new[] { "Hello world", "Quit" }, App.Column(form, 1));
         Translate(form, 0, "你好世界");
         string saved = App.Path_("汉化-demo.pyc");
         using (Save(form, saved)) { }
-        Open(form, saved);
-        Assert.Equal(new[] { "你好世界", "Quit" }, Column(form, 1));
+        App.Open(form, saved);
+        Assert.Equal(new[] { "你好世界", "Quit" }, App.Column(form, 1));
 
-        Open(form, Files.Class("Demo.class", "Start game", "Exit"));
-        Assert.Equal(new[] { "Start game", "Exit" }, Column(form, 1));
+        App.Open(form, Files.Class("Demo.class", "Start game", "Exit"));
+        Assert.Equal(new[] { "Start game", "Exit" }, App.Column(form, 1));
         Translate(form, 0, "开始游戏");
         saved = App.Path_("汉化-Demo.class");
         using (Save(form, saved)) { }
-        Open(form, saved);
-        Assert.Equal(new[] { "开始游戏", "Exit" }, Column(form, 1));
+        App.Open(form, saved);
+        Assert.Equal(new[] { "开始游戏", "Exit" }, App.Column(form, 1));
         form.Close();
     }
 
@@ -121,9 +108,9 @@ public class TranslateTests
     {
         MainForm form = App.Start();
         string path = Files.Exe("app.exe", "Open", "Options");
-        Open(form, path);
+        App.Open(form, path);
         Assert.Equal("errorexe", ddict.filetype);
-        Assert.Equal(new[] { "Open", "Options" }, Column(form, 1));
+        Assert.Equal(new[] { "Open", "Options" }, App.Column(form, 1));
         Translate(form, 1, "选项");
         string saved = App.Path_("汉化-app.exe");
         using (Save(form, saved)) { }
@@ -142,9 +129,9 @@ public class TranslateTests
     public void TextLanguageFileKeepsItsOtherLines()
     {
         MainForm form = App.Start();
-        Open(form, Files.Text("lang.txt", "Open\r\nSave file\r\n\r\nExit\r\n"));
+        App.Open(form, Files.Text("lang.txt", "Open\r\nSave file\r\n\r\nExit\r\n"));
         Assert.Equal("errorapp", ddict.filetype);
-        Assert.Equal(new[] { "Open", "Save file", "Exit" }, Column(form, 1));
+        Assert.Equal(new[] { "Open", "Save file", "Exit" }, App.Column(form, 1));
         Translate(form, 2, "退出");
         string saved = App.Path_("汉化-lang.txt");
         using (Save(form, saved)) { }
