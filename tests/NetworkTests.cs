@@ -106,10 +106,7 @@ public class NetworkTests : IClassFixture<Servers>
     public void OnlineTranslationFillsTheRowsTheServerKnows()
     {
         MainForm form = App.Start(Servers.Settings);
-        using (new Dialogs(Files.Text("online.txt", "Open\nUnknown words\n")))
-        {
-            App.Click(form, "打开文件OToolStripMenuItem");
-        }
+        App.Open(form, Files.Text("online.txt", "Open\nUnknown words\n"));
         App.Click(form, "toolStripMenuItem13");
         Assert.Equal("打开", App.Cell(form, 0, 2));
         Assert.Equal("", App.Cell(form, 1, 2));

@@ -81,10 +81,7 @@ public class SettingsTests
 
         string big = Files.Rsc("big.rsc", Enumerable.Range(0, 12).Select(i => new string((char)('a' + i), 250)).ToArray());
         Assert.InRange(new FileInfo(big).Length, 3000, 3100);
-        using (new Dialogs(big))
-        {
-            App.Click(form, "打开文件OToolStripMenuItem");
-        }
+        App.Open(form, big);
         string saved = App.Path_("汉化-big.rsc");
         File.Delete(saved);
         using (Dialogs dialogs = new Dialogs(saved))

@@ -106,10 +106,7 @@ public class ToolTests
         sign.Close();
         Assert.Equal("测试签名", new rscSign().ViewSign(signed));
         Assert.Equal("", new rscSign().ViewSign(path));
-        using (new Dialogs(signed))
-        {
-            App.Click(main, "打开文件OToolStripMenuItem");
-        }
+        App.Open(main, signed);
         Assert.Equal(new[] { "Open", "Help" }, App.List(main).Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray());
         using (Dialogs dialogs = new Dialogs())
         {
@@ -140,10 +137,7 @@ public class ToolTests
     public void UntranslatedBytesAreShownAfterAFileIsOpen()
     {
         MainForm main = App.Start();
-        using (new Dialogs(Files.URsc("rest.rsc", "Open", "Close")))
-        {
-            App.Click(main, "打开文件OToolStripMenuItem");
-        }
+        App.Open(main, Files.URsc("rest.rsc", "Open", "Close"));
         FinallyWordForm rest = Window<FinallyWordForm>(main, "toolStripMenuItem14");
         string hex = rest.Controls.Find("txtHex显示16进制数据", true)[0].Text;
         Assert.Equal(1500 - 18, hex.Split(new[] { ' ', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries).Count(h => h.Length == 2));
