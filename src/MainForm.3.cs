@@ -247,7 +247,7 @@ namespace SelbeVia
                             FILEindex++;
 
                             ListViewItem list = new ListViewItem(new string[] {
-                                                (FILEindex + 1).ToString() //序号+1
+                                                FILEindex.ToString() //序号（已加 1）
                                                 , datastr.Replace("\n", "\\n").Replace("\r", "\\n") == null ? "" :  datastr.Replace("\n", "\\n").Replace("\r", "\\n") // 内容
                                                 ,  "" //汉化内容
                                                 ,(i + 1).ToString()  // 偏移

@@ -53,6 +53,7 @@ public class TranslateTests
         App.Open(form, path);
         Assert.Equal("erroruincode", ddict.filetype);
         Assert.Equal(new[] { "Open", "Close" }, App.Column(form, 1));
+        Assert.Equal(new[] { "1", "2" }, App.Column(form, 0));
         Translate(form, 1, "关闭");
         string saved = App.Path_("汉化-ucode.rsc");
         using (Save(form, saved)) { }
