@@ -83,6 +83,11 @@ public class DictionaryTests
             App.Click(form, "导入字典RToolStripMenuItem");
         }
         Assert.Equal(new[] { "打开", "", "帮助" }, App.Column(form, 2));
+        using (new Dialogs(Dict("storm.txt", "【Save：：保存】")))
+        {
+            App.Click(form, "导入字典RToolStripMenuItem");
+        }
+        Assert.Equal(new[] { "打开", "保存", "帮助" }, App.Column(form, 2));
         form.Close();
     }
 
