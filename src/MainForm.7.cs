@@ -47,12 +47,15 @@ namespace SelbeVia
             }
         }
 
-        //主程序有新版本时提示（"1" 为没有更新）
+        //主程序有新版本时提示（"1" 为没有更新），提示在界面线程上显示
         private void 更新检查完成(bool Sccessful)
         {
             if (Sccessful && Set.is用来判断主程序是否要更新 != "1")
             {
-                MessageBox.Show("发现新版本！\n" + Set.is用来判断主程序是否要更新更新内容 + "\n" + Set.is用来判断主程序是否要更新路径, "更新提示：", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                BeginInvoke((MethodInvoker)delegate
+                {
+                    MessageBox.Show("发现新版本！\n" + Set.is用来判断主程序是否要更新更新内容 + "\n" + Set.is用来判断主程序是否要更新路径, "更新提示：", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                });
             }
         }
     }

@@ -33,6 +33,16 @@ public class NetworkTests : IClassFixture<Servers>
         Assert.Equal("1", Set.is用来判断主程序是否要更新);
         Assert.True(File.Exists(Path.Combine(App.Bin, "Update.xml")));
         form.Close();
+
+        string update = Path.Combine(Servers.Folder, "ftp/Update.xml"), current = File.ReadAllText(update);
+        File.WriteAllText(update, current.Replace("<主程序是否要更新>1<", "<主程序是否要更新>0<"));
+        using (Dialogs dialogs = new Dialogs())
+        {
+            form = StartChecked();
+            Assert.True(App.Wait(() => dialogs.Messages.Any(m => m.Contains("发现新版本"))));
+        }
+        File.WriteAllText(update, current);
+        form.Close();
     }
 
     [Fact]
