@@ -29,6 +29,7 @@ namespace SelbeVia
         internal void exeread读取英文单词到数组(string exefilepath)
         {
             ddict.en.Clear(); 
+            offest.Clear();
             FileInfo fui = new FileInfo(exefilepath);
             progressBar1.Value = 0;
             progressBar1.Maximum = (int)fui.Length;

@@ -12,6 +12,7 @@ namespace SelbeVia
     {
         private IContainer components = null;
         private Thread thr; //脱壳线程
+        private string[] files = new string[0]; //选择的文件，列表只显示结果
         private ListBox listBox文件;
         private Button btn选择文件;
         private Button btn脱壳;
@@ -30,8 +31,9 @@ namespace SelbeVia
             openDialog.Title = "请选择要脱壳的文件：";
             if (openDialog.ShowDialog() == DialogResult.OK)
             {
+                files = openDialog.FileNames;
                 listBox文件.Items.Clear();
-                listBox文件.Items.AddRange(openDialog.FileNames);
+                listBox文件.Items.AddRange(files);
             }
         }
 
@@ -45,9 +47,9 @@ namespace SelbeVia
 
         private void 脱壳()
         {
-            for (int i = 0; i < listBox文件.Items.Count; i++)
+            for (int i = 0; i < files.Length; i++)
             {
-                string path = listBox文件.Items[i].ToString();
+                string path = files[i];
                 exehh.is用户是否脱壳了文件 = false;
                 EXEtoICTForm.exeup自动脱壳函数(path);
                 listBox文件.Items[i] = (exehh.is用户是否脱壳了文件 ? "已脱壳：" : "无需脱壳：") + path;

@@ -174,6 +174,7 @@ namespace SelbeVia
 
             if (listView1.Items.Count != 0)
             {
+                dictlistnum.Clear();
                 dd.chinses.Clear();
                 dd.engion.Clear();
                 dd.readddict(Set.DdictPath);
@@ -234,9 +235,7 @@ namespace SelbeVia
                 isdrzd = true;
             }
 
-            // This loop runs even when the list is empty or nothing was imported. Each
-            // untranslated row also adds "2000" to exehh.addtepy, so dictlistnum and addtepy grow
-            // in step.
+            // Each untranslated row also adds "2000" to exehh.addtepy.
             for (int row = 0; row < listView1.Items.Count; row++)
             {
                 if (listView1.Items[row].SubItems[2].Text.ToString().Length == 0)
@@ -291,12 +290,11 @@ namespace SelbeVia
             DialogResult answer = MessageBox.Show("发现 " + newCount + " 个新的单词翻译，您是否要添加到自己的字典中？", "增加字典数据：", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
             if (answer == DialogResult.Yes)
             {
-                // FileInfo.Create truncates the file, so the whole dd list (old and new entries)
-                // is rewritten as UTF-8 lines of the form "english|chinese".
-                FileInfo dictFile = new FileInfo(Set.DdictPath);
-                FileStream stream = dictFile.Create();
+                // Only the new pairs, the last newCount entries of dd, are appended to the built-in
+                // dictionary as UTF-8 lines of the form "english|chinese".
+                FileStream stream = new FileStream(Set.DdictPath, FileMode.Append);
                 StreamWriter writer = new StreamWriter(stream, Encoding.UTF8);
-                for (int i = 0; i < dd.engion.Count; i++)
+                for (int i = dd.engion.Count - newCount; i < dd.engion.Count; i++)
                 {
                     writer.WriteLine(dd.engion[i].ToString() + "|" + dd.chinses[i].ToString());
                 }
@@ -340,8 +338,7 @@ namespace SelbeVia
                 DATA[row] = listView1.Items[row].SubItems[1].Text.ToString();
             }
 
-            // Unlike drdatzd, isNFY is not reallocated here, so it must already be sized for at
-            // least the current row count.
+            isNFY = new string[listView1.Items.Count, 10];
             for (int row = 0; row < listView1.Items.Count; row++)
             {
                 string english = DATA[row].ToString().ToLower().Replace("\n", "\\n").Replace("\r", "\\n");
@@ -585,6 +582,7 @@ namespace SelbeVia
                 DATA[row] = listView1.Items[row].SubItems[1].Text.ToString().Replace("\n", "\\n").Replace("\r", "\\n");
             }
 
+            isNFY = new string[listView1.Items.Count, 10];
             for (int row = 0; row < listView1.Items.Count; row++)
             {
                 string english = DATA[row].ToString().ToLower().Replace("\n", "\\n").Replace("\r", "\\n");
@@ -892,6 +890,8 @@ namespace SelbeVia
                 Stream responseStream = response.GetResponseStream();
                 StreamReader reader = new StreamReader(responseStream, Encoding.Default);
                 string html = reader.ReadToEnd();
+                reader.Close();
+                response.Close();
                 int start = html.IndexOf("<input type=hidden name=gtrans value=\"");
                 // 38 is the length of the marker searched for above, so the text starts right
                 // after its closing quote.

@@ -76,7 +76,7 @@ namespace SelbeVia
                                 DATA.Add(item2.sub_item_list[j].sdata.ToString().Replace("\n", "\\n").Replace("\r", "\\n"));
                                 CH.Add("");
 
-                                OFFEL.Add(RSC.getHexString(item2.sub_item_list[j].offset).ToString());
+                                OFFEL.Add((int)item2.sub_item_list[j].offset);
 
                                 LENGTH.Add(item2.sub_item_list[j].char_count);
                                 CHLENGTH.Add("");

@@ -26,6 +26,8 @@ namespace SelbeVia
 		private void 打开资源文件(string fileName)
 		{
 			isdrzd = false;
+			isNFY = null;
+			ddict.intex = 0;
 			timer自动导出字典.Enabled = true;
 			exit.is用来保存上次打开文件的路径 = fileName;
 			exit.is用来保存打开资源时间 = DateTime.Now.ToString();
@@ -138,9 +140,6 @@ namespace SelbeVia
 		
 		private void 保存文件SToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			// issave is cleared before dispatching, even when no saver runs because the type is
-			// unsupported or no file is open.
-			ddict.issave = false;
 			if (ddict.filetype == "rscascii") {
 				saversc();
 			} else if (ddict.filetype == "py") {

@@ -20,15 +20,20 @@ namespace SelbeVia
         private void MainForm_Load(object sender, EventArgs e)
         {
             SetLz.读取设置();
+            this.Text = "汉化狂人 4.0 版 By 示例作者";
             if (Set.is是否使用外挂语言 == "true")
             {
-                formlang.Clear();
-                formlang.AddRange(File.ReadAllLines(SetLz.程序目录文件(Set.is语言名称), Encoding.UTF8));
-                this.Text = formlang[205];
-            }
-            else
-            {
-                this.Text = "汉化狂人 4.0 版 By 示例作者";
+                // Without a readable language file every window keeps its own texts.
+                try
+                {
+                    formlang.Clear();
+                    formlang.AddRange(File.ReadAllLines(SetLz.程序目录文件(Set.is语言名称), Encoding.UTF8));
+                    this.Text = formlang[205];
+                }
+                catch (Exception)
+                {
+                    Set.is是否使用外挂语言 = "false";
+                }
             }
             string[] place = Set.is窗体大小位置.Split(',');
             this.Size = new Size(int.Parse(place[0]), int.Parse(place[1]));
@@ -92,7 +97,7 @@ namespace SelbeVia
         /// </summary>
         private void FielExi(string type)
         {
-            string[] filters = { "rsc|Rsc File(*.rsc;*.r**)|*.rsc;*.r??", "py|Py File(*.py)|*.py",
+            string[] filters = { "rsc|Rsc File(*.rsc;*.r**)|*.r??", "py|Py File(*.py)|*.py",
                                  "pyc|Pyc/Class File(*.pyc;*.class)|*.pyc;*.class", "exe|S60 3rd Exe/Dll File(*.exe;*.dll)|*.exe;*.dll",
                                  "txt|Txt File(*.txt;*.ini;*.lng)|*.txt;*.ini;*.lng" };
             string first = "", rest = "";

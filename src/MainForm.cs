@@ -275,10 +275,12 @@ namespace SelbeVia
                                     // characters gives 8.
                                     listView1.Items[i].SubItems[5].Text = (dd.chinses[j].ToString().Length * 2 + 2).ToString();
 
-                                    // Insert, with no RemoveAt, shifts every later entry of CH,
-                                    // ddict.ch and CHLENGTH up by one.
+                                    // RemoveAt then Insert replaces the entry in place, as drzd does.
+                                    CH.RemoveAt(i);
                                     CH.Insert(i, dd.chinses[j].ToString());
+                                    ddict.ch.RemoveAt(i);
                                     ddict.ch.Insert(i, dd.chinses[j].ToString());
+                                    CHLENGTH.RemoveAt(i);
                                     CHLENGTH.Insert(i, dd.chinses[j].ToString().Length);
                                     break;
                                 }

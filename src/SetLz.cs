@@ -84,6 +84,10 @@ namespace SelbeVia
                 {
                     control = new CheckBox { Checked = value.ToLower() == "true", AutoSize = true };
                 }
+                else if (field != null && field.FieldType == typeof(int))
+                {
+                    control = new NumericUpDown { Maximum = int.MaxValue, Value = Convert.ToInt32(value) };
+                }
                 else
                 {
                     control = new TextBox { Text = value, Width = 320 };
@@ -100,7 +104,8 @@ namespace SelbeVia
             {
                 Control control = table设置.Controls[设置表.Columns[x].ColumnName];
                 FieldInfo field = 设置字段(设置表.Columns[x].ColumnName);
-                string value = control is CheckBox ? (((CheckBox)control).Checked ? "true" : "false") : control.Text;
+                string value = control is CheckBox ? (((CheckBox)control).Checked ? "true" : "false") :
+                    control is NumericUpDown ? ((NumericUpDown)control).Value.ToString() : control.Text;
                 if (field != null)
                 {
                     field.SetValue(null, Convert.ChangeType(value, field.FieldType));

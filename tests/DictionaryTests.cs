@@ -44,6 +44,27 @@ public class DictionaryTests
         App.Click(form, "清除所有多个翻译的行ToolStripMenuItem");
         Assert.Empty(App.List(form).SelectedIndices);
         Assert.Equal(App.List(form).BackColor, App.List(form).Items[0].BackColor);
+
+        App.Open(form, Files.Rsc("other.rsc", "Open", "Help"));
+        App.Click(form, "显示有多个翻译的行ToolStripMenuItem");
+        Assert.Empty(App.List(form).SelectedIndices);
+        form.Close();
+    }
+
+    [Fact]
+    public void ImportFillsEveryMatchingRowOfPyAndPycFiles()
+    {
+        MainForm form = App.Start();
+        string dict = Dict("py.ict", "open file|打开文件", "quit|退出");
+        foreach (string path in new[] { Files.Text("import.py", "a = 'Open file'\nb = \"Quit\"\n"), Files.Pyc("import.pyc", "Open file", "Quit") })
+        {
+            App.Open(form, path);
+            using (new Dialogs(dict))
+            {
+                App.Click(form, "导入字典RToolStripMenuItem");
+            }
+            Assert.Equal(new[] { "打开文件", "退出" }, App.Column(form, 2));
+        }
         form.Close();
     }
 
@@ -95,16 +116,36 @@ public class DictionaryTests
     public void BuiltInDictionaryIsOfferedOnOpenAndNewTranslationsAreAddedToIt()
     {
         MainForm form = App.Start("isQdictfile", "true", "isdictrjyn", "true");
-        App.Open(form, Files.Rsc("builtin.rsc", "Open", "Quit"), new Dialogs.Reply("自带字典", DialogResult.Yes));
+        Dialogs.Reply builtIn = new Dialogs.Reply("自带字典", DialogResult.Yes), add = new Dialogs.Reply("新的单词翻译", DialogResult.Yes);
+        App.Open(form, Files.Rsc("earlier.rsc", "Alpha", "Beta"), builtIn);
+        App.Open(form, Files.Rsc("builtin.rsc", "Open", "Quit"), builtIn);
         Assert.Equal(new[] { "打开", "" }, App.Column(form, 2));
         TranslateTests.Translate(form, 1, "退出程序");
-        using (Dialogs dialogs = new Dialogs(App.Path_("汉化-builtin.rsc"), new Dialogs.Reply("新的单词翻译", DialogResult.Yes)))
+        using (Dialogs dialogs = new Dialogs(App.Path_("汉化-builtin.rsc"), add))
         {
             App.Click(form, "保存文件SToolStripMenuItem");
             App.Wait(() => File.ReadAllText(Set.DdictPath).Contains("Quit|退出程序"));
+            Assert.Contains(dialogs.Messages, m => m.Contains("发现 1 个新的单词翻译"));
         }
         Assert.Contains("Quit|退出程序", File.ReadAllLines(Set.DdictPath));
         Assert.Contains("Quit|退出程序", File.ReadAllLines(Path.Combine(App.Work, "C:/builtin.rsc.ict")));
+
+        // A word typed after importing another dictionary is added to the built-in one, which keeps its own.
+        App.Open(form, Files.Rsc("imported.rsc", "Later", "Sooner"));
+        using (new Dialogs(Dict("imported.ict", "later|稍后")))
+        {
+            App.Click(form, "导入字典RToolStripMenuItem");
+        }
+        TranslateTests.Translate(form, 1, "更早");
+        using (new Dialogs(App.Path_("汉化-imported.rsc"), add))
+        {
+            App.Click(form, "保存文件SToolStripMenuItem");
+            App.Wait(() => File.ReadAllText(Set.DdictPath).Contains("Sooner|更早"));
+        }
+        string[] builtInLines = File.ReadAllLines(Set.DdictPath);
+        Assert.Contains("open|打开", builtInLines);
+        Assert.Contains("Sooner|更早", builtInLines);
+        Assert.DoesNotContain("later|稍后", builtInLines);
         form.Close();
     }
 
@@ -198,23 +239,30 @@ public class DictionaryTests
     [Fact]
     public void AutoExportedDictionaryIsOfferedBackAfterAnUnfinishedRun()
     {
-        MainForm form = App.Start();
-        string path = Files.Rsc("crash.rsc", "Open", "Help");
-        App.Open(form, path);
-        TranslateTests.Translate(form, 1, "帮助");
+        MainForm form = App.Start("isQdictfile", "true");
+        Dialogs.Reply builtIn = new Dialogs.Reply("自带字典", DialogResult.Yes);
+        string path = Files.Rsc("crash.rsc", "Open", "Print report", "Quit");
+        App.Open(form, path, builtIn);
+        TranslateTests.Translate(form, 2, "退出程序");
         App.Call(form, "timer自动导出字典_Tick", null, System.EventArgs.Empty);
-        Assert.Contains("Help|帮助", File.ReadAllLines(Path.Combine(App.Bin, "Exit.ict")));
+        Assert.Contains("Quit|退出程序", File.ReadAllLines(Path.Combine(App.Bin, "Exit.ict")));
         Assert.Equal("false", File.ReadAllLines(Path.Combine(App.Bin, "Exit.bin"), Encoding.Unicode)[0]);
 
         MainForm again;
-        using (Dialogs dialogs = new Dialogs(new Dialogs.Reply("没有正常退出", DialogResult.Yes)))
+        using (Dialogs dialogs = new Dialogs(new Dialogs.Reply("没有正常退出", DialogResult.Yes), builtIn))
         {
             again = new MainForm();
             again.Show();
             Assert.Contains(dialogs.Messages, m => m.Contains(path));
         }
         Assert.Equal("SelbeVia-" + path, again.Text);
-        Assert.Equal(new[] { "", "帮助" }, App.Column(again, 2));
+        Assert.Equal(new[] { "打开", "", "退出程序" }, App.Column(again, 2));
+        string shown = null;
+        using (new Dialogs((System.Action<Form>)(f => { Dialogs.Press(f, "btn下一条"); shown = f.Controls["txt译文"].Text; })))
+        {
+            App.Click(again, "开始汉化KToolStripMenuItem");
+        }
+        Assert.Equal("", shown);
         again.Close();
         form.Close();
     }

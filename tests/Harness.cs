@@ -28,7 +28,9 @@ public static class App
         }
         Directory.CreateDirectory(Path.Combine(Work, "C:"));
         Link("C:", Path.Combine(Work, "c:"));
-        Link("C:/tep.exe", Path.Combine(Work, "c:\\tep.exe"));
+        // A hard link: Mono gives a symbolic link's own size as the file's length.
+        File.WriteAllBytes(Path.Combine(Work, "C:/tep.exe"), new byte[0]);
+        System.Diagnostics.Process.Start("ln", "-f \"" + Path.Combine(Work, "C:/tep.exe") + "\" \"" + Path.Combine(Work, "c:\\tep.exe") + "\"").WaitForExit();
         File.Copy(Path.Combine(Repo, "stubs/elftran/elftran.exe"), Path.Combine(Work, "C:/elftran.exe"), true);
         Environment.CurrentDirectory = Work;
         Environment.SetEnvironmentVariable("PATH", Path.Combine(Repo, "stubs/windows") + ":" + Environment.GetEnvironmentVariable("PATH"));

@@ -116,10 +116,9 @@ public class NetworkTests : IClassFixture<Servers>
     public void OnlineTranslationFillsTheRowsTheServerKnows()
     {
         MainForm form = App.Start(Servers.Settings);
-        App.Open(form, Files.Text("online.txt", "Open\nUnknown words\n"));
+        App.Open(form, Files.Text("online.txt", "Open\nUnknown words\nHelp\n"));
         App.Click(form, "toolStripMenuItem13");
-        Assert.Equal("打开", App.Cell(form, 0, 2));
-        Assert.Equal("", App.Cell(form, 1, 2));
+        Assert.Equal(new[] { "打开", "", "帮助" }, App.Column(form, 2));
         form.Close();
     }
 

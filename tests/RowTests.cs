@@ -72,6 +72,14 @@ public class RowTests
         Assert.Equal(new[] { "打开", "", "退出程序" }, App.List(form).Items.Cast<ListViewItem>().Select(i => i.SubItems[2].Text).ToArray());
         Assert.Equal("10", App.Cell(form, 2, 5));
         Assert.Equal("退出程序", ddict.ch[2]);
+
+        App.Open(form, Files.Rsc("next.rsc", "Help", "Back"));
+        string shown = null;
+        using (new Dialogs((System.Action<Form>)(f => shown = f.Controls["txt原文"].Text)))
+        {
+            App.Click(form, "开始汉化KToolStripMenuItem");
+        }
+        Assert.Equal("Help", shown);
         form.Close();
     }
 

@@ -16,13 +16,17 @@ public class SettingsTests
         {
             ((CheckBox)f.Controls.Find("is退出时是否提示", true)[0]).Checked = true;
             f.Controls.Find("is皮肤名称", true)[0].Text = "Blue.ssk";
+            f.Controls.Find("RSCANum", true)[0].Text = "";
+            f.Controls.Find("is语言名称", true)[0].Text = "";
             Dialogs.Press(f, "btn确定");
         };
-        using (new Dialogs(change))
+        using (Dialogs dialogs = new Dialogs(change))
         {
             App.Click(form, "设置软件属性ToolStripMenuItem");
+            Assert.Empty(dialogs.Messages);
         }
         Assert.Contains("<is退出时是否提示>true</is退出时是否提示>", File.ReadAllText(Set.xmlpath));
+        Assert.Contains("<RSCANum>2</RSCANum>", File.ReadAllText(Set.xmlpath));
         using (Dialogs dialogs = new Dialogs(new Dialogs.Reply("确定要退出", DialogResult.No)))
         {
             form.Close();
@@ -35,6 +39,9 @@ public class SettingsTests
         again.Show();
         Assert.Equal("true", SetSX.is退出时是否提示);
         Assert.Equal("Blue.ssk", Set.is皮肤名称);
+        // Without a language file the window keeps its own texts and the rest of the start runs.
+        Assert.Equal("汉化狂人 4.0 版 By 示例作者", again.Text);
+        Assert.NotNull(App.List(again).ContextMenuStrip);
         using (new Dialogs(new Dialogs.Reply("确定要退出", DialogResult.Yes)))
         {
             again.Close();

@@ -48,6 +48,10 @@ public class ToolTests
         string en = Files.Exe("old-en.exe", "Open", "Options"), zh = Files.Exe("old-zh.exe", "打开  ", "选项     ");
         EXEtoICTForm extract = Window<EXEtoICTForm>(main, "toolStripMenuItem6提取EXE字典");
         string ict = App.Path_("exe.ict");
+        // Other files picked first in the same window leave nothing behind.
+        Press(extract, "btn选择旧版英文EXE", Files.Exe("first-en.exe", "Exit"));
+        Press(extract, "btn选择旧版中文EXE", Files.Exe("first-zh.exe", "退出"));
+        Press(extract, "btn提取EXE字典", App.Path_("first.ict"));
         Press(extract, "btn选择旧版英文EXE", en);
         Press(extract, "btn选择旧版中文EXE", zh);
         Press(extract, "btn提取EXE字典", ict);
@@ -82,13 +86,16 @@ public class ToolTests
         MainForm main = App.Start();
         EXEup unpack = Window<EXEup>(main, "脱壳加壳UToolStripMenuItem1");
         string a = Files.Exe("a.exe", "One"), b = Files.Exe("b.dll", "Two");
-        File.Delete(Path.Combine(App.Work, "C:/tep.exe"));
+        File.WriteAllBytes(Path.Combine(App.Work, "C:/tep.exe"), new byte[0]);
         Press(unpack, "btn选择文件", (object)new[] { a, b });
         Press(unpack, "btn脱壳");
         ListBox files = (ListBox)unpack.Controls["listBox文件"];
         Assert.True(App.Wait(() => files.Items.Cast<string>().All(f => f.StartsWith("无需脱壳："))));
         Assert.Equal(new[] { "无需脱壳：" + a, "无需脱壳：" + b }, files.Items.Cast<string>().ToArray());
         Assert.Equal(File.ReadAllBytes(b), File.ReadAllBytes(Path.Combine(App.Work, "C:/tep.exe")));
+        Press(unpack, "btn脱壳");
+        Assert.True(App.Wait(() => unpack.Controls["btn脱壳"].Enabled));
+        Assert.Equal(new[] { "无需脱壳：" + a, "无需脱壳：" + b }, files.Items.Cast<string>().ToArray());
         unpack.Close();
         main.Close();
     }
@@ -141,6 +148,12 @@ public class ToolTests
         FinallyWordForm rest = Window<FinallyWordForm>(main, "toolStripMenuItem14");
         string hex = rest.Controls.Find("txtHex显示16进制数据", true)[0].Text;
         Assert.Equal(1500 - 18, hex.Split(new[] { ' ', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries).Count(h => h.Length == 2));
+        rest.Close();
+        // A compressed RSC of 37 bytes less "Open" and "Close".
+        App.Open(main, Files.Rsc("rest-a.rsc", "Open", "Close"));
+        rest = Window<FinallyWordForm>(main, "toolStripMenuItem14");
+        hex = rest.Controls.Find("txtHex显示16进制数据", true)[0].Text;
+        Assert.Equal(37 - 9, hex.Split(new[] { ' ', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries).Count(h => h.Length == 2));
         rest.Close();
         main.Close();
     }

@@ -91,6 +91,12 @@ public class TranslateTests
         Translate(form, 0, "你好世界");
         string saved = App.Path_("汉化-demo.pyc");
         using (Save(form, saved)) { }
+        using (Dialogs again = new Dialogs(App.Path_("again.pyc")))
+        {
+            App.Click(form, "保存文件SToolStripMenuItem");
+            Assert.Contains(again.Messages, m => m.Contains("文件已经汉化完成"));
+        }
+        Assert.False(File.Exists(App.Path_("again.pyc")));
         App.Open(form, saved);
         Assert.Equal(new[] { "你好世界", "Quit" }, App.Column(form, 1));
 
