@@ -174,7 +174,6 @@ namespace SelbeVia
 
             if (listView1.Items.Count != 0)
             {
-                dictlistnum.Clear();
                 dd.chinses.Clear();
                 dd.engion.Clear();
                 dd.readddict(Set.DdictPath);
@@ -265,6 +264,8 @@ namespace SelbeVia
                         dd.engion.Add(listView1.Items[row].SubItems[1].Text.ToString());
                         dd.chinses.Add(listView1.Items[row].SubItems[2].Text.ToString());
                         newCount++;
+                        // An offered row is not offered again by a later save.
+                        dictlistnum.RemoveAt(i--);
                     }
                 }
                 catch (Exception)
@@ -420,7 +421,7 @@ namespace SelbeVia
                 return;
             }
 
-            // dictlistnum is cleared only inside this branch. With an empty list, the loop below
+            // Opening the file has cleared dictlistnum. With an empty list, the loop below
             // finds no rows, so nothing is added.
             if (listView1.Items.Count != 0)
             {

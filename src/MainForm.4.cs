@@ -27,6 +27,8 @@ namespace SelbeVia
 		{
 			isdrzd = false;
 			isNFY = null;
+			tool多个翻译显示.Items.Clear();
+			dictlistnum.Clear();
 			ddict.intex = 0;
 			timer自动导出字典.Enabled = true;
 			exit.is用来保存上次打开文件的路径 = fileName;

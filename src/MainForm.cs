@@ -288,11 +288,11 @@ namespace SelbeVia
                         }
                     }
                 }
-                // Rows still untranslated are recorded by index, and "2000" is added to
-                // exehh.addtepy once for each such row.
+                // Rows still untranslated and not yet listed by drdditc are recorded by index, and
+                // "2000" is added to exehh.addtepy once for each such row.
                 for (int i = 0; i < listView1.Items.Count; i++)
                 {
-                    if (listView1.Items[i].SubItems[2].Text.ToString().Length == 0)
+                    if (listView1.Items[i].SubItems[2].Text.ToString().Length == 0 && !dictlistnum.Contains(i))
                     {
                         dictlistnum.Add(i);
                         exehh.addtepy.Add("2000");

@@ -105,7 +105,7 @@ namespace SelbeVia
                 Control control = table设置.Controls[设置表.Columns[x].ColumnName];
                 FieldInfo field = 设置字段(设置表.Columns[x].ColumnName);
                 string value = control is CheckBox ? (((CheckBox)control).Checked ? "true" : "false") :
-                    control is NumericUpDown ? ((NumericUpDown)control).Value.ToString() : control.Text;
+                    control is NumericUpDown ? ((NumericUpDown)control).Value.ToString("F0") : control.Text;
                 if (field != null)
                 {
                     field.SetValue(null, Convert.ChangeType(value, field.FieldType));

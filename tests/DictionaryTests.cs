@@ -46,6 +46,7 @@ public class DictionaryTests
         Assert.Equal(App.List(form).BackColor, App.List(form).Items[0].BackColor);
 
         App.Open(form, Files.Rsc("other.rsc", "Open", "Help"));
+        Assert.Empty(candidates.Items);
         App.Click(form, "显示有多个翻译的行ToolStripMenuItem");
         Assert.Empty(App.List(form).SelectedIndices);
         form.Close();
@@ -149,6 +150,35 @@ public class DictionaryTests
         form.Close();
     }
 
+    /// <summary>Saves the open file and returns the messages, once the auto-exported dictionary holds pair.</summary>
+    static System.Collections.Generic.List<string> SaveWithOffer(MainForm form, string name, string pair)
+    {
+        string exported = Path.Combine(App.Work, "C:/" + name + ".ict");
+        using (Dialogs dialogs = new Dialogs(App.Path_("汉化-" + name), new Dialogs.Reply("新的单词翻译", DialogResult.Yes)))
+        {
+            App.Click(form, "保存文件SToolStripMenuItem");
+            App.Wait(() => File.Exists(exported) && File.ReadAllText(exported).Contains(pair));
+            return dialogs.Messages;
+        }
+    }
+
+    [Fact]
+    public void EachNewWordIsOfferedOnceAndOnlyForTheOpenFile()
+    {
+        MainForm form = App.Start("isQdictfile", "true", "isdictrjyn", "true");
+        App.Open(form, Files.Text("twice.txt", "Open\nConnect\nLeft\nRight\n"), new Dialogs.Reply("自带字典", DialogResult.Yes));
+        TranslateTests.Translate(form, 1, "连接");
+        Assert.Contains(SaveWithOffer(form, "twice.txt", "Connect|连接"), m => m.Contains("发现 1 个"));
+        TranslateTests.Translate(form, 2, "左");
+        Assert.Contains(SaveWithOffer(form, "twice.txt", "Left|左"), m => m.Contains("发现 1 个"));
+        Assert.Single(File.ReadAllLines(Set.DdictPath), l => l == "Connect|连接");
+
+        App.Open(form, Files.Text("declined.txt", "One\nTwo\nThree\nFour\n"), new Dialogs.Reply("自带字典", DialogResult.No));
+        TranslateTests.Translate(form, 3, "四");
+        Assert.DoesNotContain(SaveWithOffer(form, "declined.txt", "Four|四"), m => m.Contains("新的单词翻译"));
+        form.Close();
+    }
+
     [Fact]
     public void AMissingBuiltInDictionaryIsChosenWithFormAddIct()
     {
@@ -239,7 +269,7 @@ public class DictionaryTests
     [Fact]
     public void AutoExportedDictionaryIsOfferedBackAfterAnUnfinishedRun()
     {
-        MainForm form = App.Start("isQdictfile", "true");
+        MainForm form = App.Start("isQdictfile", "true", "isdictrjyn", "true");
         Dialogs.Reply builtIn = new Dialogs.Reply("自带字典", DialogResult.Yes);
         string path = Files.Rsc("crash.rsc", "Open", "Print report", "Quit");
         App.Open(form, path, builtIn);
@@ -263,6 +293,8 @@ public class DictionaryTests
             App.Click(again, "开始汉化KToolStripMenuItem");
         }
         Assert.Equal("", shown);
+        TranslateTests.Translate(again, 1, "打印报告");
+        Assert.Contains(SaveWithOffer(again, "crash.rsc", "Print report|打印报告"), m => m.Contains("发现 2 个"));
         again.Close();
         form.Close();
     }

@@ -17,6 +17,7 @@ public class SettingsTests
             ((CheckBox)f.Controls.Find("is退出时是否提示", true)[0]).Checked = true;
             f.Controls.Find("is皮肤名称", true)[0].Text = "Blue.ssk";
             f.Controls.Find("RSCANum", true)[0].Text = "";
+            ((NumericUpDown)f.Controls.Find("PYCNum", true)[0]).Value = 2.6m;
             f.Controls.Find("is语言名称", true)[0].Text = "";
             Dialogs.Press(f, "btn确定");
         };
@@ -27,6 +28,7 @@ public class SettingsTests
         }
         Assert.Contains("<is退出时是否提示>true</is退出时是否提示>", File.ReadAllText(Set.xmlpath));
         Assert.Contains("<RSCANum>2</RSCANum>", File.ReadAllText(Set.xmlpath));
+        Assert.Contains("<PYCNum>3</PYCNum>", File.ReadAllText(Set.xmlpath));
         using (Dialogs dialogs = new Dialogs(new Dialogs.Reply("确定要退出", DialogResult.No)))
         {
             form.Close();
