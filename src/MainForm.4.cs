@@ -28,6 +28,7 @@ namespace SelbeVia
 			isdrzd = false;
 			isNFY = null;
 			tool多个翻译显示.Items.Clear();
+			tool多个翻译显示.Text = "";
 			dictlistnum.Clear();
 			ddict.intex = 0;
 			timer自动导出字典.Enabled = true;

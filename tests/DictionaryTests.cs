@@ -47,6 +47,7 @@ public class DictionaryTests
 
         App.Open(form, Files.Rsc("other.rsc", "Open", "Help"));
         Assert.Empty(candidates.Items);
+        Assert.Equal("", candidates.Text);
         App.Click(form, "显示有多个翻译的行ToolStripMenuItem");
         Assert.Empty(App.List(form).SelectedIndices);
         form.Close();
