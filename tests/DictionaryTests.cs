@@ -118,17 +118,12 @@ public class DictionaryTests
     public void BuiltInDictionaryIsOfferedOnOpenAndNewTranslationsAreAddedToIt()
     {
         MainForm form = App.Start("isQdictfile", "true", "isdictrjyn", "true");
-        Dialogs.Reply builtIn = new Dialogs.Reply("自带字典", DialogResult.Yes), add = new Dialogs.Reply("新的单词翻译", DialogResult.Yes);
+        Dialogs.Reply builtIn = new Dialogs.Reply("自带字典", DialogResult.Yes);
         App.Open(form, Files.Rsc("earlier.rsc", "Alpha", "Beta"), builtIn);
         App.Open(form, Files.Rsc("builtin.rsc", "Open", "Quit"), builtIn);
         Assert.Equal(new[] { "打开", "" }, App.Column(form, 2));
         TranslateTests.Translate(form, 1, "退出程序");
-        using (Dialogs dialogs = new Dialogs(App.Path_("汉化-builtin.rsc"), add))
-        {
-            App.Click(form, "保存文件SToolStripMenuItem");
-            App.Wait(() => File.ReadAllText(Set.DdictPath).Contains("Quit|退出程序"));
-            Assert.Contains(dialogs.Messages, m => m.Contains("发现 1 个新的单词翻译"));
-        }
+        Assert.Contains(SaveWithOffer(form, "builtin.rsc", "Quit|退出程序"), m => m.Contains("发现 1 个新的单词翻译"));
         Assert.Contains("Quit|退出程序", File.ReadAllLines(Set.DdictPath));
         Assert.Contains("Quit|退出程序", File.ReadAllLines(Path.Combine(App.Work, "C:/builtin.rsc.ict")));
 
@@ -139,11 +134,7 @@ public class DictionaryTests
             App.Click(form, "导入字典RToolStripMenuItem");
         }
         TranslateTests.Translate(form, 1, "更早");
-        using (new Dialogs(App.Path_("汉化-imported.rsc"), add))
-        {
-            App.Click(form, "保存文件SToolStripMenuItem");
-            App.Wait(() => File.ReadAllText(Set.DdictPath).Contains("Sooner|更早"));
-        }
+        SaveWithOffer(form, "imported.rsc", "Sooner|更早");
         string[] builtInLines = File.ReadAllLines(Set.DdictPath);
         Assert.Contains("open|打开", builtInLines);
         Assert.Contains("Sooner|更早", builtInLines);
