@@ -74,6 +74,10 @@ namespace SelbeVia
                 MessageBox.Show("邮件发送失败：\n" + ex.Message, "错误提示：", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
+            finally
+            {
+                m.Dispose();
+            }
         }
 
 
@@ -110,6 +114,7 @@ namespace SelbeVia
             }
             catch (Exception ex)
             {
+                fs.Close();
                 MessageBox.Show(ex.Message, "Upload Error");
 
                 return false;
@@ -186,6 +191,7 @@ namespace SelbeVia
                 }
                 catch (Exception ex)
                 {
+                    fs1.Close();
                     MessageBox.Show(ex.Message, "Upload Error");
                 }
             }

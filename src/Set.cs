@@ -159,11 +159,9 @@ namespace SelbeVia
             }
             catch (Exception)
             {
-                // This deletes MySet.xml under the download path, which is not necessarily
-                // xmlpath.
-                if (File.Exists(is把更新的XML文件下载到系统目录下用来保存系统路径 + "\\MySet.xml"))
+                if (File.Exists(xmlpath))
                 {
-                    File.Delete(is把更新的XML文件下载到系统目录下用来保存系统路径 + "\\MySet.xml");
+                    File.Delete(xmlpath);
                 }
 
                 MessageBox.Show("读取软件设置出错,请重新打开软件！", "错误提示：", MessageBoxButtons.OK, MessageBoxIcon.Error);

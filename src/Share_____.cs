@@ -391,6 +391,10 @@ namespace SelbeVia
             // 读取字典信息
 
             SetRead(0, 0, 0);
+            if (ds.Tables.Count == 0)
+            {
+                return;
+            }
 
             string TempStr = ds.Tables[0].Rows.Count.ToString();
             int i;

@@ -93,6 +93,25 @@ public class NetworkTests : IClassFixture<Servers>
         Assert.Equal("常用菜单", shares.Controls.Find("txt字典名称", true)[0].Text);
         Assert.Equal("http://download.dict-share.example/files/menu.ict", shares.Controls.Find("txt字典路径", true)[0].Text);
         shares.Close();
+
+        // With no list on the server at the first look of a run, the read error is shown and the
+        // form stays empty.
+        App.Get<System.Data.DataSet>(typeof(Share分享者信息), "ds").Tables.Clear();
+        string index = Directory.GetFiles(Servers.Folder, "ShareDdictInfo.xml", SearchOption.AllDirectories).Single();
+        File.Move(index, index + ".away");
+        File.Delete(Path.Combine(App.Bin, "ShareDdictInfo.xml"));
+        Exception thrown = null;
+        System.Threading.ThreadExceptionEventHandler caught = (s, e) => thrown = e.Exception;
+        Application.ThreadException += caught;
+        using (Dialogs dialogs = new Dialogs())
+        {
+            App.Click(form, "查看分享VToolStripMenuItem");
+            Assert.Contains(dialogs.Messages, m => m.Contains("读取分享者信息错误"));
+        }
+        Application.ThreadException -= caught;
+        Assert.Null(thrown);
+        File.Move(index + ".away", index);
+        Application.OpenForms.OfType<Share分享者信息>().Single().Close();
         form.Close();
     }
 
