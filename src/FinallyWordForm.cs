@@ -160,9 +160,8 @@ namespace SelbeVia
                 FinallyHex.Add(MainForm.DATA2[i]);
             }
             // Ranges are removed from last to first so that, with offsets in ascending order,
-            // cutting a later range does not shift the start of an earlier one. The loop ends only
-            // through the break at i == 0.
-            for (int i = MainForm.OFFEL.Count - 1; i < MainForm.OFFEL.Count; i--)
+            // cutting a later range does not shift the start of an earlier one.
+            for (int i = MainForm.OFFEL.Count - 1; i >= 0; i--)
             {
                 FinallyHex.RemoveRange((int)MainForm.OFFEL[i], (int)MainForm.LENGTH[i]);
                 if (i == 0)

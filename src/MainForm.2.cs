@@ -56,8 +56,8 @@ namespace SelbeVia
                 try
                 {
                     string[] pair = line.Split('|');
-                    dd.engion.Add(pair[0]);
                     dd.chinses.Add(pair[1]);
+                    dd.engion.Add(pair[0]);
                 }
                 catch (Exception)
                 {

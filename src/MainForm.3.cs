@@ -357,8 +357,8 @@ namespace SelbeVia
                         int int7 = tmpch2.Length;
                         // This loop turns the typed two-character sequence "\n" back into a real
                         // newline. In UTF-16LE, "\" and "n" are 5C 00 6E 00, so the code checks
-                        // byte x and byte x+2 and writes 0A 00 in their place. x += 3, plus the
-                        // loop step, skips all four bytes. For example, "a\n" gives 61 00 5C 00 6E
+                        // the four bytes from an even byte x and writes 0A 00 in their place. x += 3,
+                        // plus the loop step, skips all four bytes. For example, "a\n" gives 61 00 5C 00 6E
                         // 00 and ends up as 61 00 0A 00. Text shorter than 2 bytes produces no
                         // bytes.
                         for (int x = 0; x < int7; x++)
@@ -381,7 +381,7 @@ namespace SelbeVia
                                     }
                                     else
                                     {
-                                        if (tmpch2[x] == 92 && tmpch2[x + 2] == 110)
+                                        if (x % 2 == 0 && tmpch2[x] == 92 && tmpch2[x + 1] == 0 && tmpch2[x + 2] == 110 && tmpch2[x + 3] == 0)
                                         {
                                             hexbyte.Add(10);
                                             hexbyte.Add(0);
@@ -524,7 +524,7 @@ namespace SelbeVia
                                     }
                                     else
                                     {
-                                        if (tmpch2[x] == 92 && tmpch2[x + 2] == 110)
+                                        if (x % 2 == 0 && tmpch2[x] == 92 && tmpch2[x + 1] == 0 && tmpch2[x + 2] == 110 && tmpch2[x + 3] == 0)
                                         {
                                             hexbyte.Add(10);
                                             hexbyte.Add(0);
@@ -564,14 +564,15 @@ namespace SelbeVia
                             }
                             else if (RSC.istype[i] == 81)
                             {
-                                // For code 81, text of 258 to 512 bytes had a one-byte prefix and
-                                // shorter text had a two-byte prefix. The matching old span is
+                                // For code 81, text of 254 to 512 bytes (a size of 256 or more with
+                                // 0x0f and 0xE0) keeps the 0x81 byte and gets a one-byte prefix, and
+                                // shorter text gets a two-byte prefix. The matching old span is
                                 // removed so it can be rebuilt below.
-                                if (hex.Length >= 258 && hex.Length <= 512)
+                                if (hex.Length >= 254 && hex.Length <= 512)
                                 {
                                     dataoffset.RemoveRange(setoffsetplace[i] - 1, tmpbig[i] + 1);
                                 }
-                                else if (hex.Length + 1 >= 0 && hex.Length + 1 <= 256)
+                                else if (hex.Length + 1 >= 0 && hex.Length + 1 <= 254)
                                 {
                                     dataoffset.RemoveRange(setoffsetplace[i] - 2, tmpbig[i] + 2);
                                 }
@@ -588,14 +589,14 @@ namespace SelbeVia
                             }
                             else if (RSC.istype[i] == 81)
                             {
-                                if (hex.Length >= 258 && hex.Length <= 512)
+                                if (hex.Length >= 254 && hex.Length <= 512)
                                 {
                                     // Long code-81 text stores its size minus 256, so the 0x80
                                     // byte is left out. For example, 300 bytes of text gives a
                                     // prefix of 300 - 256 + 2 = 46.
                                     dataoffset.Insert(setoffsetplace[i] - 1, hexbyte.Count - 256 + 2);
                                 }
-                                else if (hex.Length + 1 >= 0 && hex.Length + 1 <= 256)
+                                else if (hex.Length + 1 >= 0 && hex.Length + 1 <= 254)
                                 {
                                     // Short code-81 text gets a two-byte prefix: 0x80, then the
                                     // size plus 2. For example, 100 bytes gives 0x80 and 102.
@@ -716,7 +717,7 @@ namespace SelbeVia
                                         }
                                         else
                                         {
-                                            if (tmpch2[x] == 92 && tmpch2[x + 2] == 110)
+                                            if (x % 2 == 0 && tmpch2[x] == 92 && tmpch2[x + 1] == 0 && tmpch2[x + 2] == 110 && tmpch2[x + 3] == 0)
                                             {
                                                 hexbyte.Add(10);
                                                 hexbyte.Add(0);
@@ -825,6 +826,7 @@ namespace SelbeVia
                 DATA2[i] = pycdata[i];
                 dataoffset.Add(pycdata[i]);
             }
+            pycfile.Close();
             if (pycfilein.Extension.ToLower() == ".pyc")//如果是pyc
             {
                 string datastr = "";
@@ -833,12 +835,12 @@ namespace SelbeVia
                     // A string is taken only at a 0x75 or 0x73 byte followed by a little-endian
                     // 4-byte length. Only the low byte may be non-zero, so only strings of 1 to
                     // 255 bytes are found.
-                    if (pycdata[i] == 0x75 || pycdata[i] == 0x73)
+                    if ((pycdata[i] == 0x75 || pycdata[i] == 0x73) && i + 4 < pycdata.Length)
                     {
                         byte[] tmpidintstr = new byte[] { pycdata[i + 1], pycdata[i + 2] };
                         Int16 tmpidint = BitConverter.ToInt16(tmpidintstr, 0);
 
-                        if (pycdata[i + 1] != 0 && pycdata[i + 2] == 0 && pycdata[i + 3] == 0 && pycdata[i + 4] == 0)
+                        if (pycdata[i + 1] != 0 && pycdata[i + 2] == 0 && pycdata[i + 3] == 0 && pycdata[i + 4] == 0 && i + 5 + pycdata[i + 1] <= pycdata.Length)
                         {
                             byte[] tmpbdata = new byte[pycdata[i + 1]];
                             for (int j = 0; j < tmpbdata.Length; j++)
@@ -902,7 +904,7 @@ namespace SelbeVia
                                                 , (PYCHH.enjh[i].ToString()).Replace("\n","\\n") == null ? "" : (PYCHH.enjh[i].ToString()).Replace("\n","\\n") // 内容
                                                 ,  "" //汉化内容
                                                 ,(OFFEL[i]).ToString()  // 偏移
-                                                ,(PYCHH.enjh[i].ToString().Length).ToString() //长度
+                                                ,(LENGTH[i]).ToString() //长度
                                                 , ""
 
                                 });
@@ -1045,8 +1047,8 @@ namespace SelbeVia
                 if (strlength[i] != 0)
                 {
                     byte[] tmpch2 = new byte[strlength[i]];
-                    // The new text is encoded as UTF-8. The last two bytes are copied unchanged,
-                    // so the check at x+2 never reads past the end.
+                    // The new text is encoded as UTF-8. The last byte is copied unchanged, so the
+                    // check at x+1 never reads past the end.
                     tmpch2 = Encoding.UTF8.GetBytes(tmpch[i]);
                     List<byte> hexbyte = new List<byte>();
                     int int7 = tmpch2.Length;
@@ -1060,20 +1062,19 @@ namespace SelbeVia
                         {
                             try
                             {
-                                if (x + 2 == int7)
+                                if (x + 1 == int7)
                                 {
                                     hexbyte.Add(tmpch2[x]);
-                                    hexbyte.Add(tmpch2[x + 1]);
                                     break;
 
                                 }
                                 else
                                 {
-                                    if (tmpch2[x] == 92 && tmpch2[x + 2] == 110)
+                                    // In UTF-8 the typed "\n" is the two bytes 5C 6E.
+                                    if (tmpch2[x] == 92 && tmpch2[x + 1] == 110)
                                     {
                                         hexbyte.Add(10);
-                                        hexbyte.Add(0);
-                                        x += 3;
+                                        x += 1;
                                     }
                                     else
                                     {
@@ -1195,20 +1196,19 @@ namespace SelbeVia
                         {
                             try
                             {
-                                if (x + 2 == int7)
+                                if (x + 1 == int7)
                                 {
                                     hexbyte.Add(tmpch2[x]);
-                                    hexbyte.Add(tmpch2[x + 1]);
                                     break;
 
                                 }
                                 else
                                 {
-                                    if (tmpch2[x] == 92 && tmpch2[x + 2] == 110)
+                                    // In UTF-8 the typed "\n" is the two bytes 5C 6E.
+                                    if (tmpch2[x] == 92 && tmpch2[x + 1] == 110)
                                     {
                                         hexbyte.Add(10);
-                                        hexbyte.Add(0);
-                                        x += 3;
+                                        x += 1;
                                     }
                                     else
                                     {

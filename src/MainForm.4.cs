@@ -613,10 +613,10 @@ namespace SelbeVia
 							MessageBox.Show("您输入的中文件长度大于英文长度\n建议您把中文件修改短一点!", "提示信息:", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 							text1 = "";
 						} else {
-							// Unlike the double-click path, this branch does not check the
-							// extension and always stores "2000".
+							// As in the double-click path, .arsc and .xml rows get "0B20".
+							string extension = new FileInfo(this.Text.Replace("SelbeVia-", "")).Extension.ToLower();
 							exehh.addtepy.RemoveAt(Index);
-							exehh.addtepy.Insert(Index,"2000");
+							exehh.addtepy.Insert(Index,extension == ".arsc" || extension == ".xml" ? "0B20" : "2000");
 							listView1.Items[Index].SubItems[2].Text = text1;
 							ddict.ch.RemoveAt(Index);
 							ddict.ch.Insert(Index,text1);

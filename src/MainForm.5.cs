@@ -208,8 +208,11 @@ namespace SelbeVia
             public static void DecryptFile(string inFile, string outFile,
                 string password)
             {
-                DecryptStream(File.Open(inFile, FileMode.Open),
-                    File.Open(outFile, FileMode.Create), password);
+                using (FileStream inStr = File.Open(inFile, FileMode.Open))
+                using (FileStream outStr = File.Open(outFile, FileMode.Create))
+                {
+                    DecryptStream(inStr, outStr, password);
+                }
             }
             /// <summary>
             /// Reads the header in the order EncryptStream wrote it, then exactly the stored number

@@ -463,10 +463,9 @@ namespace SelbeVia
                     sw.WriteLine("|----------------------------下面为要汉化内容---------------------------------");
                     for (int i = 0; i < listView1.Items.Count; i++)
                     {
-                        // Only "\n" is escaped here, while dczd also maps "\r" to "\n". A carriage
-                        // return would survive into the file.
-                        sw.WriteLine(listView1.Items[i].SubItems[1].Text.ToString().Replace("\n", "\\n") + "|" +
-                                     listView1.Items[i].SubItems[2].Text.ToString().Replace("\n", "\\n"));
+                        // As in dczd, "\n" and "\r" are both escaped as "\n".
+                        sw.WriteLine(listView1.Items[i].SubItems[1].Text.ToString().Replace("\n", "\\n").Replace("\r", "\\n") + "|" +
+                                     listView1.Items[i].SubItems[2].Text.ToString().Replace("\n", "\\n").Replace("\r", "\\n"));
 
                     }
                     sw.Close(); //写入字典 

@@ -50,6 +50,16 @@ public class DictionaryTests
         Assert.Equal("", candidates.Text);
         App.Click(form, "显示有多个翻译的行ToolStripMenuItem");
         Assert.Empty(App.List(form).SelectedIndices);
+
+        // A pick in an .arsc file fills the rest of the row with 0B20, as a typed one does.
+        App.Open(form, Files.Exe("pick.arsc", "Open"));
+        using (new Dialogs(dict))
+        {
+            App.Click(form, "导入字典RToolStripMenuItem");
+        }
+        App.List(form).Items[0].Selected = true;
+        candidates.SelectedIndex = 0;
+        Assert.Equal("0B20", exehh.addtepy[0]);
         form.Close();
     }
 
@@ -76,7 +86,7 @@ public class DictionaryTests
         MainForm form = App.Start();
         App.Open(form, Files.Rsc("dat.rsc", "Open", "Help"));
         string dat = App.Path_("dict.dat");
-        MainForm.CryptoHelp.EncryptFile(Dict("plain.ict", "open|打开", "help|帮助"), dat, "DICT_KEY_PLACEHOLDER");
+        MainForm.CryptoHelp.EncryptFile(Dict("plain.ict", "open|打开", "a line with no bar", "help|帮助"), dat, "DICT_KEY_PLACEHOLDER");
         using (new Dialogs(dat))
         {
             App.Click(form, "导入Dat字典ToolStripMenuItem");

@@ -29,7 +29,8 @@ public static class Files
             byte[] bytes = text.Any(c => c > 127)
                 ? new byte[] { 0x0F }.Concat(Encoding.BigEndianUnicode.GetBytes(text)).Concat(new byte[] { 0xE0 }).ToArray()
                 : Encoding.ASCII.GetBytes(text);
-            data.Add((byte)bytes.Length);
+            // A text of 256 bytes or more has the two-byte prefix 0x81, size - 256.
+            data.AddRange(bytes.Length > 255 ? new byte[] { 0x81, (byte)(bytes.Length - 256) } : new byte[] { (byte)bytes.Length });
             data.AddRange(bytes);
         }
         offsets.Add(data.Count);

@@ -32,16 +32,20 @@ public class TranslateTests
     public void CompressedRscIsRebuiltWithTheTranslationAndSigned()
     {
         MainForm form = App.Start();
-        App.Open(form, Files.Rsc("menu.rsc", "Open", "Save file", "Open"));
+        string help = new string('h', 300), chinese = new string('帮', 128);
+        App.Open(form, Files.Rsc("menu.rsc", "Open", "Save file", "Open", help));
         Assert.Equal("rscascii", ddict.filetype);
-        Assert.Equal(new[] { "Open", "Save file", "Open" }, App.Column(form, 1));
+        Assert.Equal(new[] { "Open", "Save file", "Open", help }, App.Column(form, 1));
         Translate(form, 0, "打开");
-        Assert.Equal(new[] { "打开", "", "打开" }, App.Column(form, 2));
+        Assert.Equal(new[] { "打开", "", "打开", "" }, App.Column(form, 2));
+        // 小 and 清 are 0F 5C 05 6E in UTF-16: no typed line break. A long text keeps 0x81.
+        Translate(form, 1, "小清");
+        Translate(form, 3, chinese);
         string saved = App.Path_("汉化-menu.rsc");
         using (Save(form, saved)) { }
         Assert.StartsWith("本文件使用 SelbeVia 汉化", new rscSign().ViewSign(saved));
         App.Open(form, saved);
-        Assert.Equal(new[] { "打开", "Save file", "打开" }, App.Column(form, 1));
+        Assert.Equal(new[] { "打开", "小清", "打开", chinese }, App.Column(form, 1));
         form.Close();
     }
 
@@ -99,6 +103,16 @@ public class TranslateTests
         Assert.False(File.Exists(App.Path_("again.pyc")));
         App.Open(form, saved);
         Assert.Equal(new[] { "你好世界", "Quit" }, App.Column(form, 1));
+        // A second translation replaces all the bytes of the first; a typed \n is a line break.
+        Translate(form, 0, "你们好");
+        Translate(form, 1, "退出\\n再见");
+        saved = App.Path_("汉化2-demo.pyc");
+        using (Save(form, saved)) { }
+        Assert.Contains("s\u0009\0\0\0你们好s\u000d\0\0\0退出\n再见N(", Encoding.UTF8.GetString(File.ReadAllBytes(saved)));
+        // A file ending in an "s" byte opens.
+        File.AppendAllText(saved, "s");
+        App.Open(form, saved);
+        Assert.Equal(new[] { "你们好", "退出\\n再见" }, App.Column(form, 1));
 
         App.Open(form, Files.Class("Demo.class", "Start game", "Exit"));
         Assert.Equal(new[] { "Start game", "Exit" }, App.Column(form, 1));
