@@ -168,7 +168,7 @@ namespace SelbeVia
             savename = readenrscdata.Name;
             // The whole file is read into memory at once. Scan offsets and write offsets are both
             // absolute positions in this buffer.
-            FileStream enrscdatafs = new FileStream(filepath, FileMode.Open);
+            FileStream enrscdatafs = new FileStream(filepath, FileMode.Open, FileAccess.Read);
             enrscdata = new byte[readenrscdata.Length];
             enrscdatafs.Read(enrscdata, 0, enrscdata.Length);
 

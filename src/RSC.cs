@@ -178,7 +178,7 @@ namespace SelbeVia
                 BinaryReader br = null;
                 try
                 {
-                    fs = new FileStream(filename, FileMode.Open);
+                    fs = new FileStream(filename, FileMode.Open, FileAccess.Read);
                     br = new BinaryReader(fs);
                     // The last two bytes of the file hold the start offset of the index table,
                     // read as a little-endian ushort, so files past 64 KB cannot place the table
@@ -239,6 +239,7 @@ namespace SelbeVia
                                     while ((((i + 1 == mResNum && fs.Position >= index_start)) || ((i+1<mResNum && fs.Position >= mResIndexList[i + 1].offset))) == false)
                                     {
                                         RSC_RESOURCE_SUBITEM sub_item = new RSC_RESOURCE_SUBITEM();
+                                        isvalid = true;
 
                                         // Read header.
                                         sub_item.next_string_length = br.ReadByte();
@@ -374,7 +375,7 @@ namespace SelbeVia
                                                     {
 
 
-                                                        byte[] btemp = br.ReadBytes(sub_item.char_size - 1);
+                                                        byte[] btemp = br.ReadBytes(sub_item.char_size - j - 1);
                                                         sub_item.bdata[j] = b;
                                                         for (int k = j + 1; k < btemp.Length; k++)
                                                         {
@@ -429,9 +430,8 @@ namespace SelbeVia
                                         }
 
 
-                                        // isvalid is set once per resource and never reset, so
-                                        // after one bad sub-string every later sub-string in the
-                                        // same resource is marked invalid too.
+                                        // isvalid is reset for each sub-string, so a bad one marks
+                                        // only itself invalid.
                                         sub_item.valid = isvalid;
                                         sub_item.type = 0;
 
@@ -553,9 +553,6 @@ namespace SelbeVia
                                                 else
                                                 {
 
-                                                    // Unlike the multi-string branch, this reads index -
-                                                    // j - 1 bytes, so its stream position and text
-                                                    // length differ from that branch for the same input.
                                                     byte[] btemp = br.ReadBytes(index - j - 1);
                                                     sub_item.bdata[j] = b;
                                                     for (int k = j + 1; k < btemp.Length; k++)
@@ -617,9 +614,16 @@ namespace SelbeVia
                        
                         fs.Close();
                     }
-                    catch (FileNotFoundException) { break; }
+                    catch (FileNotFoundException) { return -1; }
                 }
-                catch (FileNotFoundException) { break; }
+                catch (FileNotFoundException) { return -1; }
+                finally
+                {
+                    if (fs != null)
+                    {
+                        fs.Close();
+                    }
+                }
             } while (false);
 
             return 0;

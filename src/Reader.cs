@@ -46,14 +46,28 @@ namespace SelbeVia
         }
         public byte readbyte()
         {
-            // ReadByte returns -1 at end of stream, which the cast turns into 255.
-            return (byte)BaseStream.ReadByte();
+            // ReadByte returns -1 at end of stream, which is no byte.
+            int b = BaseStream.ReadByte();
+            if (b < 0)
+            {
+                throw new EndOfStreamException();
+            }
+            return (byte)b;
         }
         public byte[] readblock(int count)
         {
             byte[] temp = new byte[count];
-            // Read may return fewer bytes than asked; the rest of temp then stays zero.
-            BaseStream.Read(temp, 0, count);
+            // Read may return fewer bytes than asked, so it is called until count bytes are read;
+            // a stream that ends first is an error, not zero bytes.
+            int read = 0, n;
+            while (read < count && (n = BaseStream.Read(temp, read, count - read)) > 0)
+            {
+                read += n;
+            }
+            if (read < count)
+            {
+                throw new EndOfStreamException();
+            }
             return temp;
         }
 

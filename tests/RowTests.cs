@@ -21,6 +21,12 @@ public class RowTests
             App.Call(form, "FileTYPE", c[0]);
             Assert.Equal(c[1], ddict.filetype);
         }
+        // One compressed resource of several strings: an empty one, "Open", "A" with a Unicode
+        // run to its end, "Help".
+        byte[] strings = { 0, 0, 0, 0, 0, 4, 4, 79, 112, 101, 110, 0, 6, 6, 65, 0x0F, 0x62, 0x53, 0x5F, 0, 0, 4, 4, 72, 101, 108, 112 };
+        App.Open(form, Files.Write("multi.rsc", new byte[] { 0x6B, 0x4A, 0x1F, 0x10 }.Concat(new byte[15]).Concat(new byte[] { 1 })
+            .Concat(strings).Concat(new byte[] { 20, 0, 47, 0 }).ToArray()));
+        Assert.Equal(new[] { "Open", "A打开", "Help" }, App.Column(form, 1));
         App.Call(form, "FielExi", "py");
         Assert.StartsWith("Py File(*.py)|*.py|Rsc File", ddict.fileFilter);
         Assert.EndsWith("|全部文件(*.*)|*.*", ddict.fileFilter);
