@@ -133,7 +133,9 @@ namespace SelbeVia
             for (int a = 0; a < ddict.en.Count; a++)
             {
                 progressBar1.Value = a;
-                byte[] tmp1 = new byte[ddict.en[a].ToString().Length * 2];
+                // The English text has its line breaks as the two characters \n; each was one
+                // character in the file.
+                byte[] tmp1 = new byte[ddict.en[a].ToString().Replace("\\n", "\n").Length * 2];
                 for (int i = 0; i < tmp1.Length; i++)
                 {
                     tmp1[i] = filebyte[offest[a] + i];
@@ -170,7 +172,7 @@ namespace SelbeVia
             string line = upcode;
             pupcode.StandardInput.WriteLine(line);
             pupcode.StandardInput.WriteLine("exit");
-            while (pupcode.StandardOutput.EndOfStream)
+            while (!pupcode.StandardOutput.EndOfStream)
             {
                 line = pupcode.StandardOutput.ReadLine();
                 Console.WriteLine(line);
@@ -194,13 +196,14 @@ namespace SelbeVia
                 string line2 = upcode2;
                 pupcode2.StandardInput.WriteLine(line2);
                 pupcode2.StandardInput.WriteLine("exit");
-                while (pupcode2.StandardOutput.EndOfStream)
+                while (!pupcode2.StandardOutput.EndOfStream)
                 {
                     line2 = pupcode2.StandardOutput.ReadLine();
                     Console.WriteLine(line2);
                 }
                 pupcode2.WaitForExit();
                 pupcode2.Close();
+                exelen32 = new FileInfo("c:\\tep.exe").Length;
             }
             // Only a larger result is taken as unpacked; an equal or smaller one leaves the chosen
             // file untouched.

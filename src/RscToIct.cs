@@ -37,9 +37,9 @@ namespace SelbeVia
                 for (int i = 0; i < listBox1.Items.Count; i++)
                 {
                     // Without the "export all" box, only rows whose two sides differ are written,
-                    // each as "original|translation". The export loop indexes listBox2 with
-                    // listBox1's indices.
-                    if (listBox1.Items[i].ToString() != listBox2.Items[i].ToString())
+                    // each as "original|translation". Rows past the end of listBox2 have no
+                    // translation and are not written.
+                    if (i < listBox2.Items.Count && listBox1.Items[i].ToString() != listBox2.Items[i].ToString())
                     {
                         sw.WriteLine(listBox1.Items[i].ToString().Replace("\\n", "\\n") + "|" + listBox2.Items[i].ToString().Replace("\\n", "\\n"));
                     }
@@ -48,7 +48,7 @@ namespace SelbeVia
             else
             {
                 // With the box checked, every row pair is written, including untranslated ones.
-                for (int i = 0; i < listBox1.Items.Count; i++)
+                for (int i = 0; i < listBox1.Items.Count && i < listBox2.Items.Count; i++)
                 {
                     sw.WriteLine(listBox1.Items[i].ToString().Replace("\\n", "\\n") + "|" + listBox2.Items[i].ToString().Replace("\\n", "\\n"));
                 }
@@ -276,7 +276,7 @@ namespace SelbeVia
                     {
                         // Both edit boxes must hold non-blank text. They are filled from the
                         // current selection.
-                        if (txtEN.Text.Trim() != "" && txtCH.Text.Trim() != "")
+                        if (txtEN.Text.Trim() != "" && txtCH.Text.Trim() != "" && listBox2.SelectedIndex >= 0)
                         {
                             // Only the translated row at listBox2's selection is replaced. The
                             // original-language side is left as it is.
@@ -317,7 +317,7 @@ namespace SelbeVia
                 {
                     if (listBox1.Items.Count != 0 && listBox2.Items.Count != 0)
                     {
-                        if (txtEN.Text.Trim() != "" && txtCH.Text.Trim() != "")
+                        if (txtEN.Text.Trim() != "" && txtCH.Text.Trim() != "" && listBox1.SelectedIndex >= 0)
                         {
                             // Both rows are written at listBox1's selected index, so the pair
                             // stays aligned.
@@ -361,9 +361,8 @@ namespace SelbeVia
         {
             if (listBox1.Items.Count != 0 && listBox2.Items.Count != 0)
             {
-                // Focus() returns true when the list takes focus. Each list is focused in turn and
-                // loses its own selected row.
-                if (listBox1.Focus())
+                // Each list loses its own selected row.
+                if (listBox1.SelectedIndex >= 0)
                 {
                     listBox1.Items.RemoveAt(listBox1.SelectedIndex);
                 }
@@ -371,7 +370,7 @@ namespace SelbeVia
                 {
                     MessageBox.Show("请选择要删除的内容！", "提示信息：", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
-                if (listBox2.Focus())
+                if (listBox2.SelectedIndex >= 0)
                 {
                     listBox2.Items.RemoveAt(listBox2.SelectedIndex);
                 }
@@ -390,7 +389,7 @@ namespace SelbeVia
         {
             if (listBox1.Items.Count != 0 && listBox2.Items.Count != 0)
             {
-                if (listBox1.Focus())
+                if (listBox1.SelectedIndex >= 0)
                 {
                     listBox1.Items.RemoveAt(listBox1.SelectedIndex);
                 }
@@ -398,7 +397,7 @@ namespace SelbeVia
                 {
                     MessageBox.Show("请选择要删除的内容！", "提示信息：", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
-                if (listBox2.Focus())
+                if (listBox2.SelectedIndex >= 0)
                 {
                     listBox2.Items.RemoveAt(listBox2.SelectedIndex);
                 }
@@ -419,8 +418,8 @@ namespace SelbeVia
             {
                 if (listBox1.Items.Count != 0 && listBox2.Items.Count != 0)
                 {
-                    // Continues when either list has a selection.
-                    if (listBox1.SelectedIndex >= 0 || listBox2.SelectedIndex >= 0)
+                    // Continues when both lists have a selection.
+                    if (listBox1.SelectedIndex >= 0 && listBox2.SelectedIndex >= 0)
                     {
                         // Removes the selected row in each list by that list's own index.
                         // Selection mirroring normally keeps the two indices equal.
@@ -616,7 +615,7 @@ namespace SelbeVia
 
         private void button1_Click(object sender, EventArgs e)
         {
-            for (int i = 0; i < listBox1.Items.Count; i++)
+            for (int i = 0; i < listBox1.Items.Count && i < listBox2.Items.Count; i++)
             {
                 if (listBox1.Items[i].ToString() != listBox2.Items[i].ToString())
                 {

@@ -31,7 +31,19 @@ public class ToolTests
         RscToIct tool = Window<RscToIct>(main, "toolStripMenuItem5提取字典");
         string ict = App.Path_("rsc.ict");
         Press(tool, "btn打开英文版RSC", Files.Rsc("en.rsc", "Open", "Help", "OK"));
+        // Before the translated file is read there is nothing to pair.
+        Press(tool, "btn导出字典", ict);
+        Assert.Empty(File.ReadAllLines(ict).Where(l => !l.StartsWith("|")));
         Press(tool, "btn打开汉化版RSC", Files.Rsc("zh.rsc", "打开", "帮助", "OK"));
+        // Delete and modify with no row selected only ask for one.
+        tool.Controls.Find("txtEN", true)[0].Text = "x";
+        tool.Controls.Find("txtCH", true)[0].Text = "y";
+        using (Dialogs dialogs = new Dialogs())
+        {
+            App.Call(tool, "toolStripMenuItem1删除_Click", null, EventArgs.Empty);
+            App.Call(tool, "修改SToolStripMenuItem_Click", null, EventArgs.Empty);
+            Assert.Equal(3, dialogs.Messages.Count(m => m.Contains("请选择要")));
+        }
         Press(tool, "btn导出字典", ict);
         Assert.Equal(new[] { "Open|打开", "Help|帮助" }, File.ReadAllLines(ict).Where(l => !l.StartsWith("|")).ToArray());
         string help = null;
@@ -45,7 +57,7 @@ public class ToolTests
     public void ExeDictionaryAndAutomaticTranslationCarryTheOldTranslationsToTheNewExe()
     {
         MainForm main = App.Start();
-        string en = Files.Exe("old-en.exe", "Open", "Options"), zh = Files.Exe("old-zh.exe", "打开  ", "选项     ");
+        string en = Files.Exe("old-en.exe", "Open", "Options", "Line\nTwo"), zh = Files.Exe("old-zh.exe", "打开  ", "选项     ", "第一\n第二行啊啊");
         EXEtoICTForm extract = Window<EXEtoICTForm>(main, "toolStripMenuItem6提取EXE字典");
         string ict = App.Path_("exe.ict");
         // Other files picked first in the same window leave nothing behind.
@@ -55,7 +67,7 @@ public class ToolTests
         Press(extract, "btn选择旧版英文EXE", en);
         Press(extract, "btn选择旧版中文EXE", zh);
         Press(extract, "btn提取EXE字典", ict);
-        Assert.Equal(new[] { "Open|打开  ", "Options|选项     " }, File.ReadAllLines(ict).Take(2).ToArray());
+        Assert.Equal(new[] { "Open|打开  ", "Options|选项     ", "Line\\nTwo|第一\\n第二行啊啊" }, File.ReadAllLines(ict).Take(3).ToArray());
         string help = null;
         Press(extract, "btn帮助", (Action<Form>)(f => { help = f.Controls[0].Text; f.Close(); }));
         Assert.Equal(MainForm.formlang[61], help);
