@@ -345,7 +345,7 @@ namespace SelbeVia
             string strInput = cmdstr;
             p.StandardInput.WriteLine(strInput);
             p.StandardInput.WriteLine("exit");
-            while (p.StandardOutput.EndOfStream)
+            while (!p.StandardOutput.EndOfStream)
             {
                 strInput = p.StandardOutput.ReadLine(); Console.WriteLine(strInput);
             }
@@ -367,12 +367,13 @@ namespace SelbeVia
                 string strInput1 = cmdstr1;
                 p1.StandardInput.WriteLine(strInput1);
                 p1.StandardInput.WriteLine("exit");
-                while (p1.StandardOutput.EndOfStream)
+                while (!p1.StandardOutput.EndOfStream)
                 {
                     strInput1 = p1.StandardOutput.ReadLine(); Console.WriteLine(strInput1);
                 }
                 p1.WaitForExit();
                 p1.Close();
+                tepl = new FileInfo("c:\\tep.exe").Length;
             }
             if (tepl > xiclengthy)//如果大于源文件，说明这个文件脱壳过了，那么直接读取,并且复制文件
             {

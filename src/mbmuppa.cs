@@ -41,9 +41,10 @@ namespace SelbeVia
             {
                 // Each entry is "/c" plus the depth text read from the info file, then the folder
                 // and image name.
-                bmlistmingling += "/c" + imagedepth[p] + name + "\\" + imagename[p]+" ";
+                bmlistmingling += "\"/c" + imagedepth[p] + name + "\\" + imagename[p]+"\" ";
             }
-            string mingling = "\"" + path + "\\bmconv.exe\" " + mbmfile + " "+bmlistmingling;
+            // Quoted, so paths with spaces stay one argument each.
+            string mingling = "\"" + path + "\\bmconv.exe\" \"" + mbmfile + "\" "+bmlistmingling;
             System.IO.FileInfo fileInfo = new System.IO.FileInfo(name + "\\打包MBM批量命令.bat");
             System.IO.FileStream fs = fileInfo.Create();
             System.IO.StreamWriter wr = new System.IO.StreamWriter(fs, System.Text.Encoding.Default);

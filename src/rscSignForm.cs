@@ -49,6 +49,12 @@ namespace SelbeVia
             }
             else
             {
+                // The record's length byte holds at most 255: four markers and the text.
+                if (Encoding.UTF7.GetBytes(txt签名内容.Text.Trim()).Length + 4 > 255)
+                {
+                    MessageBox.Show("签名内容太长！", "错误提示：", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
                 try
                 {
                     SaveFileDialog sf = new SaveFileDialog();
@@ -60,6 +66,9 @@ namespace SelbeVia
                         // HexAapig must run before the writes, because it inserts the record into
                         // dataoffset and moves the end offset.
                         HexAapig(txt签名内容.Text.Trim());
+                        // The record is now in dataoffset, so the file cannot be signed again
+                        // until it is opened again.
+                        btn签名文件.Enabled = false;
 
                         FileInfo fi = new FileInfo(sf.FileName);
                         FileStream fs = fi.Create();
@@ -126,7 +135,7 @@ namespace SelbeVia
             lasttime = fi.LastWriteTime.ToString();
             savename = fi.Name;
 
-            FileStream DATAfs = new FileStream(filepath, FileMode.Open); //打开RSC文件
+            FileStream DATAfs = new FileStream(filepath, FileMode.Open, FileAccess.Read); //打开RSC文件
 
             // The trailer reads at Length-2 and Length-4 need at least four bytes.
             rscdata = new byte[fi.Length]; 
@@ -138,6 +147,7 @@ namespace SelbeVia
                 DATA2[i] = rscdata[i];
                 dataoffset.Add(rscdata[i]); 
             }
+            DATAfs.Close();
 
             offsetadd();
 
@@ -311,7 +321,15 @@ namespace SelbeVia
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
                 txtRSC文件路径.Text = openFileDialog1.FileName;
-                ReadRSC(openFileDialog1.FileName);
+                try
+                {
+                    ReadRSC(openFileDialog1.FileName);
+                }
+                catch (Exception)
+                {
+                    // Too short, or its table points outside the file.
+                    MessageBox.Show("没有修改过的RSC文件", "提示信息：", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                }
             }
         }
 

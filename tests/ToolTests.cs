@@ -119,9 +119,24 @@ public class ToolTests
         rscSignForm sign = Window<rscSignForm>(main, "签名ToolStripMenuItem");
         string path = Files.Rsc("tosign.rsc", "Open", "Help"), signed = App.Path_("signed.rsc");
         File.Delete(signed);
+        using (Dialogs dialogs = new Dialogs(Files.Write("tiny.rsc", new byte[] { 1, 2 })))
+        {
+            Dialogs.Press(sign, "btn打开RSC文件");
+            Application.DoEvents();
+            Assert.Contains("提示信息：: 没有修改过的RSC文件", dialogs.Messages);
+        }
         Press(sign, "btn打开RSC文件", path);
+        // A text whose record would pass 255 bytes is refused.
+        sign.Controls.Find("txt签名内容", true)[0].Text = new string('签', 100);
+        using (Dialogs dialogs = new Dialogs(signed))
+        {
+            Dialogs.Press(sign, "btn签名文件");
+            Assert.Contains("错误提示：: 签名内容太长！", dialogs.Messages);
+        }
         sign.Controls.Find("txt签名内容", true)[0].Text = "测试签名";
         Press(sign, "btn签名文件", signed);
+        // Signed once, the open file is not signed again.
+        Assert.False(sign.Controls.Find("btn签名文件", true)[0].Enabled);
         sign.Close();
         Assert.Equal("测试签名", new rscSign().ViewSign(signed));
         Assert.Equal("", new rscSign().ViewSign(path));
@@ -147,7 +162,8 @@ public class ToolTests
         string folder = Path.Combine(App.Work, "C:/icons");
         Assert.Contains("/u \"C:\\icons.mbm\" \"", File.ReadAllText(Path.Combine(folder, "解包MBM批量命令.bat"), Encoding.Default));
         Assert.Contains("\\2.bmp\"", File.ReadAllText(Path.Combine(folder, "解包MBM批量命令.bat"), Encoding.Default));
-        Assert.Contains("/c12", File.ReadAllText(Path.Combine(folder, "打包MBM批量命令.bat"), Encoding.Default));
+        Assert.Contains("bmconv.exe\" \"C:\\已经修改icons.mbm\" \"/c24", File.ReadAllText(Path.Combine(folder, "打包MBM批量命令.bat"), Encoding.Default));
+        Assert.Contains("\"/c12", File.ReadAllText(Path.Combine(folder, "打包MBM批量命令.bat"), Encoding.Default));
         mbm.Close();
         main.Close();
     }
