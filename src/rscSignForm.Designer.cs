@@ -133,7 +133,7 @@ namespace SelbeVia
             this.txt签名内容.Size = new System.Drawing.Size(239, 110);
             this.txt签名内容.TabIndex = 0;
             this.txt签名内容.Text = "如果输入不了中文\r\n请按 Ctrl + 空格\r\n最好使用中文信息，不要输入英文，\r\n数字。如果输入这些，别人16进制\r\n就可以很直观的看到，所以还是用" +
-                "\r\n中文吧。最大输入：200个中文\r\n\r\n示例作者 2009.06.20 编写";
+                "\r\n中文吧。最大输入：90个中文\r\n\r\n示例作者 2009.06.20 编写";
             this.txt签名内容.Click += new System.EventHandler(this.txt签名内容_Click);
             // 
             // rscSignForm
