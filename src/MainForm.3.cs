@@ -357,10 +357,10 @@ namespace SelbeVia
                         int int7 = tmpch2.Length;
                         // This loop turns the typed two-character sequence "\n" back into a real
                         // newline. In UTF-16LE, "\" and "n" are 5C 00 6E 00, so the code checks
-                        // the four bytes from an even byte x and writes 0A 00 in their place. x += 3,
-                        // plus the loop step, skips all four bytes. For example, "a\n" gives 61 00 5C 00 6E
-                        // 00 and ends up as 61 00 0A 00. Text shorter than 2 bytes produces no
-                        // bytes.
+                        // the four bytes from an even byte x and writes 0A 00 in their place.
+                        // x += 3, plus the loop step, skips all four bytes. For example, "a\n"
+                        // gives 61 00 5C 00 6E 00 and ends up as 61 00 0A 00. Text shorter than 2
+                        // bytes produces no bytes.
                         for (int x = 0; x < int7; x++)
                         {
                             if (int7 < 2)

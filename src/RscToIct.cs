@@ -34,12 +34,12 @@ namespace SelbeVia
             StreamWriter sw = new StreamWriter(fp, Encoding.UTF8);
             if (checkBox导出全部翻译.Checked == false)
             {
-                for (int i = 0; i < listBox1.Items.Count; i++)
+                for (int i = 0; i < listBox1.Items.Count && i < listBox2.Items.Count; i++)
                 {
                     // Without the "export all" box, only rows whose two sides differ are written,
                     // each as "original|translation". Rows past the end of listBox2 have no
                     // translation and are not written.
-                    if (i < listBox2.Items.Count && listBox1.Items[i].ToString() != listBox2.Items[i].ToString())
+                    if (listBox1.Items[i].ToString() != listBox2.Items[i].ToString())
                     {
                         sw.WriteLine(listBox1.Items[i].ToString().Replace("\\n", "\\n") + "|" + listBox2.Items[i].ToString().Replace("\\n", "\\n"));
                     }

@@ -162,8 +162,9 @@ public class ToolTests
         string folder = Path.Combine(App.Work, "C:/icons");
         Assert.Contains("/u \"C:\\icons.mbm\" \"", File.ReadAllText(Path.Combine(folder, "解包MBM批量命令.bat"), Encoding.Default));
         Assert.Contains("\\2.bmp\"", File.ReadAllText(Path.Combine(folder, "解包MBM批量命令.bat"), Encoding.Default));
-        Assert.Contains("bmconv.exe\" \"C:\\已经修改icons.mbm\" \"/c24", File.ReadAllText(Path.Combine(folder, "打包MBM批量命令.bat"), Encoding.Default));
-        Assert.Contains("\"/c12", File.ReadAllText(Path.Combine(folder, "打包MBM批量命令.bat"), Encoding.Default));
+        string pack = File.ReadAllText(Path.Combine(folder, "打包MBM批量命令.bat"), Encoding.Default);
+        Assert.Contains("bmconv.exe\" \"C:\\已经修改icons.mbm\" \"/c24", pack);
+        Assert.Contains("\"/c12", pack);
         mbm.Close();
         main.Close();
     }
