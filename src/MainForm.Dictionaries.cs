@@ -827,9 +827,9 @@ namespace SelbeVia
                 return;
             }
 
-            // HexFenvalin must run first: it prepares dataoffset, offset and offys from the
+            // HexWriteFromOriginal must run first: it prepares dataoffset, offset and offys from the
             // current rows, and the writes below depend on them.
-            HexFenvalin(listView1.Items.Count);
+            HexWriteFromOriginal(listView1.Items.Count);
             FileInfo targetFile = new FileInfo(saveDialog.FileName);
             FileStream stream = targetFile.Create();
             BinaryWriter writer = new BinaryWriter(stream);

@@ -349,7 +349,7 @@ namespace SelbeVia
             保存源文本("Txt File(*.txt;*.ini;*.lng)|*.txt;*.ini;*.lng|全部文件(*.*)|*.*", false);
         }
 
-        private void HexFenvalin(int HexNum)
+        private void HexWriteFromOriginal(int HexNum)
         {
             dataoffset.Clear();
             foreach (byte b in DATA2)
@@ -357,7 +357,7 @@ namespace SelbeVia
                 dataoffset.Add(b);
             }
             offsetadd();
-            HexAapig(HexNum);
+            HexWriteTranslations(HexNum);
         }
 
         private void urscsave保存汉化后的U码RSC文件()
@@ -372,7 +372,7 @@ namespace SelbeVia
             {
                 dataoffset.Add(b);
             }
-            HexAapig(listView1.Items.Count);
+            HexWriteTranslations(listView1.Items.Count);
             byte[] data = new byte[dataoffset.Count];
             for (int i = 0; i < data.Length; i++)
             {

@@ -49,7 +49,7 @@ namespace SelbeVia
 
                 if (item2 != null)
                 {
-                    for (int j = 0; j < (int)item2.sub_item_list.Count; j++)
+                    for (int j = 0; j < item2.sub_item_list.Count; j++)
                     {
                         if (item2.sub_item_list[j].valid)
                         {
@@ -86,7 +86,7 @@ namespace SelbeVia
 
                                 // Each type sets a CharTmpy tag and an istype code. Type 0 gives
                                 // "含有效长度" with code 0. Types 1, 2 and 3 give "无有效长度" with codes 0,
-                                // 80 and 81. HexAapig picks the length-prefix layout from these
+                                // 80 and 81. HexWriteTranslations picks the length-prefix layout from these
                                 // two values, so they must stay paired.
                                 if (item3.type == 0)
                                 {
@@ -137,8 +137,8 @@ namespace SelbeVia
             ddict.en.Clear();
             // Every list cleared here is filled one entry per row by both scans below. Row i of
             // the list view, ddict.en/ch/chleng, DATA, CH, OFFEL, LENGTH, CHLENGTH and
-            // ddict.CharTmpy must describe the same string, because HexAapig looks them all up by
-            // the same row index.
+            // ddict.CharTmpy must describe the same string, because HexWriteTranslations looks them all
+            // up by the same row index.
             ddict.ch.Clear();
             ddict.chleng.Clear();
             DATA.Clear();
@@ -237,12 +237,12 @@ namespace SelbeVia
 
                             // OFFEL holds the offset of the first text byte (i+1) and LENGTH holds
                             // the byte count. The list view shows the character count instead, and
-                            // HexAapig doubles that back to bytes for "U码" rows.
+                            // HexWriteTranslations doubles that back to bytes for "U码" rows.
                             OFFEL.Add((i + 1));
                             LENGTH.Add((str4.Length));
                             CHLENGTH.Add("");
-                            // The "U码" tag makes HexAapig rewrite this string in place at a fixed
-                            // width, with no length prefix.
+                            // The "U码" tag makes HexWriteTranslations rewrite this string in place at a
+                            // fixed width, with no length prefix.
                             ddict.CharTmpy.Add("U码");
                             FILEindex++;
 
@@ -283,8 +283,8 @@ namespace SelbeVia
                     offset[j] = DATA2[cd + j];
                 }
                 // offys is as long as the table in bytes, but only even slots get a value, one
-                // UInt16 per two bytes. Odd slots stay 0. The shifting code in HexAapig also steps
-                // by 2.
+                // UInt16 per two bytes. Odd slots stay 0. The shifting code in HexWriteTranslations also
+                // steps by 2.
                 offys = new int[offset.Length];
                 for (int z = 0; z < offset.Length; z += 2)
                 {
@@ -303,7 +303,7 @@ namespace SelbeVia
 
 
         /// <param name="HexNum">要写入的资源索引数量</param>
-        private void HexAapig(int HexNum)
+        private void HexWriteTranslations(int HexNum)
         {
             // tmpch, tmpbig, strlength and setoffsetplace are indexed by row and are filled before
             // any bytes are edited. Edits then shift the offsets of later rows in setoffsetplace,

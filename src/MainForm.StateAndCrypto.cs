@@ -267,8 +267,8 @@ namespace SelbeVia
 
                     // Reading stops at the stored length so the hash that follows the payload is
                     // not copied into the output.
-                    int ib = (int)(lRead / (long)BUFFER_SIZE);	//xh:整块数
-                    int fb = (int)(lRead % (long)BUFFER_SIZE);	//xh:取余数
+                    int ib = (int)(lRead / BUFFER_SIZE);	//xh:整块数
+                    int fb = (int)(lRead % BUFFER_SIZE);	//xh:取余数
 
                     //xh:分块写入解密数据并计算哈希
                     for (int i = 0; i < ib; i++)

@@ -271,7 +271,7 @@ namespace SelbeVia
                 // is not written.
                 byte[] Buffer = new byte[100000];
                 int length = Buffer.Length;
-                int length2 = (int)0;
+                int length2 = 0;
                 while (length > 0)
                 {
                     int n = str.Read(Buffer, length2, length);

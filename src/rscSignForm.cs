@@ -63,9 +63,9 @@ namespace SelbeVia
                     sf.Title = "请选择您要保存文件的路径：";
                     if (sf.ShowDialog() == DialogResult.OK)
                     {
-                        // HexAapig must run before the writes, because it inserts the record into
+                        // HexInsertSignature must run before the writes, because it inserts the record into
                         // dataoffset and moves the end offset.
-                        HexAapig(txt签名内容.Text.Trim());
+                        HexInsertSignature(txt签名内容.Text.Trim());
                         // The record is now in dataoffset, so the file cannot be signed again
                         // until it is opened again.
                         btn签名文件.Enabled = false;
@@ -156,7 +156,7 @@ namespace SelbeVia
 
             // fyz is the second-to-last table entry, the start of the last resource. Its first
             // byte counts the bytes that follow.
-            byte[] FFs = new byte[(int)DATA2[fyz]]; //初始化存储N字节长度变量
+            byte[] FFs = new byte[DATA2[fyz]]; //初始化存储N字节长度变量
             for (int i = 0; i < FFs.Length; i++)
             {
                 FFs[i] = DATA2[fyz + i + 1];
@@ -171,7 +171,7 @@ namespace SelbeVia
                     byte[] f = new byte[FFs.Length - 4];
                     for (int i = 0; i < FFs.Length - 4; i++)
                     {
-                        f[i] = (byte)FFs[i + 4];
+                        f[i] = FFs[i + 4];
                     }
 
                     byte[] f2 = new byte[FFs.Length - 4];
@@ -183,7 +183,7 @@ namespace SelbeVia
                         le2++;
                     }
 
-                    // This must match the UTF-7 encoding used by HexAapig.
+                    // This must match the UTF-7 encoding used by HexInsertSignature.
                     string chinese = Encoding.UTF7.GetString(f2);
 
                     txt签名内容.Text = chinese;
@@ -235,11 +235,10 @@ namespace SelbeVia
         /// <summary>
         /// 编码为16进制
         /// </summary>
-        private void HexAapig(string infostr)
+        private void HexInsertSignature(string infostr)
         {
             // le is the UTF-7 byte count, which for Chinese text is more than the character count.
             int le = Encoding.UTF7.GetBytes(infostr).Length;
-            hex = new byte[Encoding.UTF7.GetBytes(infostr).Length];
             hex = Encoding.UTF7.GetBytes(infostr);
 
             // Record layout: a length byte, four 0xFF markers, then the text bytes reversed. The
@@ -269,7 +268,7 @@ namespace SelbeVia
             // This is the same parse as ReadRSC, run on the bytes from the last open, so it shows
             // that file's signature and not one just saved.
             int fyz = BitConverter.ToUInt16(DATA2, DATA2.Length - 4);
-            byte[] FFs = new byte[(int)DATA2[fyz]]; //初始化存储N字节长度变量
+            byte[] FFs = new byte[DATA2[fyz]]; //初始化存储N字节长度变量
             for (int i = 0; i < FFs.Length; i++)
             {
                 FFs[i] = DATA2[fyz + i + 1];
@@ -282,7 +281,7 @@ namespace SelbeVia
                     byte[] f = new byte[FFs.Length - 4];
                     for (int i = 0; i < FFs.Length - 4; i++)
                     {
-                        f[i] = (byte)FFs[i + 4];
+                        f[i] = FFs[i + 4];
                     }
 
                     byte[] f2 = new byte[FFs.Length - 4]; //用于存储反向16进制的变量
