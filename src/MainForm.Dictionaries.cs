@@ -138,7 +138,7 @@ namespace SelbeVia
             // offers whatever the user types there as new dictionary entries.
             for (int row = 0; row < listView1.Items.Count; row++)
             {
-                if (listView1.Items[row].SubItems[2].Text.ToString().Length == 0)
+                if (listView1.Items[row].SubItems[2].Text.Length == 0)
                 {
                     dictlistnum.Add(row);
                 }
@@ -181,7 +181,7 @@ namespace SelbeVia
                 // shown, including any edits.
                 for (int row = 0; row < listView1.Items.Count; row++)
                 {
-                    DATA[row] = listView1.Items[row].SubItems[1].Text.ToString();
+                    DATA[row] = listView1.Items[row].SubItems[1].Text;
                 }
 
                 isNFY = new string[listView1.Items.Count, 10];
@@ -237,7 +237,7 @@ namespace SelbeVia
             // Each untranslated row also adds "2000" to exehh.addtepy.
             for (int row = 0; row < listView1.Items.Count; row++)
             {
-                if (listView1.Items[row].SubItems[2].Text.ToString().Length == 0)
+                if (listView1.Items[row].SubItems[2].Text.Length == 0)
                 {
                     dictlistnum.Add(row);
                     exehh.addtepy.Add("2000");
@@ -259,10 +259,10 @@ namespace SelbeVia
                 try
                 {
                     int row = (int)dictlistnum[i];
-                    if (listView1.Items[row].SubItems[2].Text.ToString().Length != 0)
+                    if (listView1.Items[row].SubItems[2].Text.Length != 0)
                     {
-                        dd.engion.Add(listView1.Items[row].SubItems[1].Text.ToString());
-                        dd.chinses.Add(listView1.Items[row].SubItems[2].Text.ToString());
+                        dd.engion.Add(listView1.Items[row].SubItems[1].Text);
+                        dd.chinses.Add(listView1.Items[row].SubItems[2].Text);
                         newCount++;
                         // An offered row is not offered again by a later save.
                         dictlistnum.RemoveAt(i--);
@@ -336,7 +336,7 @@ namespace SelbeVia
             dd.readddict(openDialog.FileName);
             for (int row = 0; row < listView1.Items.Count; row++)
             {
-                DATA[row] = listView1.Items[row].SubItems[1].Text.ToString();
+                DATA[row] = listView1.Items[row].SubItems[1].Text;
             }
 
             isNFY = new string[listView1.Items.Count, 10];
@@ -389,7 +389,7 @@ namespace SelbeVia
             isdrzd = true;
             for (int row = 0; row < listView1.Items.Count; row++)
             {
-                if (listView1.Items[row].SubItems[2].Text.ToString().Length == 0)
+                if (listView1.Items[row].SubItems[2].Text.Length == 0)
                 {
                     dictlistnum.Add(row);
                 }
@@ -431,7 +431,7 @@ namespace SelbeVia
                 dd.readddict(Set.DdictPath);
                 for (int row = 0; row < listView1.Items.Count; row++)
                 {
-                    DATA[row] = listView1.Items[row].SubItems[1].Text.ToString();
+                    DATA[row] = listView1.Items[row].SubItems[1].Text;
                 }
 
                 for (int row = 0; row < listView1.Items.Count; row++)
@@ -466,7 +466,7 @@ namespace SelbeVia
 
             for (int row = 0; row < listView1.Items.Count; row++)
             {
-                if (listView1.Items[row].SubItems[2].Text.ToString().Length == 0)
+                if (listView1.Items[row].SubItems[2].Text.Length == 0)
                 {
                     dictlistnum.Add(row);
                 }
@@ -505,7 +505,7 @@ namespace SelbeVia
                 dd.readddict(Set.DdictPath);
                 for (int row = 0; row < listView1.Items.Count; row++)
                 {
-                    DATA[row] = listView1.Items[row].SubItems[1].Text.ToString();
+                    DATA[row] = listView1.Items[row].SubItems[1].Text;
                 }
 
                 for (int row = 0; row < listView1.Items.Count; row++)
@@ -540,7 +540,7 @@ namespace SelbeVia
 
             for (int row = 0; row < listView1.Items.Count; row++)
             {
-                if (listView1.Items[row].SubItems[2].Text.ToString().Length == 0)
+                if (listView1.Items[row].SubItems[2].Text.Length == 0)
                 {
                     dictlistnum.Add(row);
                 }
@@ -580,7 +580,7 @@ namespace SelbeVia
             dd.readddict(openDialog.FileName);
             for (int row = 0; row < listView1.Items.Count; row++)
             {
-                DATA[row] = listView1.Items[row].SubItems[1].Text.ToString().Replace("\n", "\\n").Replace("\r", "\\n");
+                DATA[row] = listView1.Items[row].SubItems[1].Text.Replace("\n", "\\n").Replace("\r", "\\n");
             }
 
             isNFY = new string[listView1.Items.Count, 10];
@@ -633,7 +633,7 @@ namespace SelbeVia
             ddict.isset = true;
             for (int row = 0; row < listView1.Items.Count; row++)
             {
-                if (listView1.Items[row].SubItems[2].Text.ToString().Length == 0)
+                if (listView1.Items[row].SubItems[2].Text.Length == 0)
                 {
                     dictlistnum.Add(row);
                 }
@@ -675,9 +675,9 @@ namespace SelbeVia
             {
                 // DATA and CH are re-synced from the list first, so edits made in the grid are
                 // what get written.
-                DATA[row] = listView1.Items[row].SubItems[1].Text.ToString();
-                CH[row] = listView1.Items[row].SubItems[2].Text.ToString();
-                if (listView1.Items[row].SubItems[2].Text.ToString() != "")
+                DATA[row] = listView1.Items[row].SubItems[1].Text;
+                CH[row] = listView1.Items[row].SubItems[2].Text;
+                if (listView1.Items[row].SubItems[2].Text != "")
                 {
                     translatedCount++;
                 }

@@ -316,20 +316,20 @@ namespace SelbeVia
             {
                 // Translated text is cut to 255 characters, so every form of length prefix below
                 // can hold its size.
-                if (listView1.Items[i].SubItems[2].Text.ToString().Length >= 255)
+                if (listView1.Items[i].SubItems[2].Text.Length >= 255)
                 {
-                    tmpch[i] = listView1.Items[i].SubItems[2].Text.ToString().Substring(0, 255);
+                    tmpch[i] = listView1.Items[i].SubItems[2].Text.Substring(0, 255);
 
                 }
                 else
                 {
-                    tmpch[i] = listView1.Items[i].SubItems[2].Text.ToString();
+                    tmpch[i] = listView1.Items[i].SubItems[2].Text;
                 }
                 // Column 4 holds the original size and column 3 the original offset. Both are
                 // parsed as decimal integers.
-                tmpbig[i] = int.Parse(listView1.Items[i].SubItems[4].Text.ToString());
+                tmpbig[i] = int.Parse(listView1.Items[i].SubItems[4].Text);
                 strlength[i] = tmpch[i].Length;
-                setoffsetplace[i] = int.Parse(listView1.Items[i].SubItems[3].Text.ToString());
+                setoffsetplace[i] = int.Parse(listView1.Items[i].SubItems[3].Text);
             }
 
             for (int i = 0; i < HexNum; i++)
@@ -1027,19 +1027,19 @@ namespace SelbeVia
             for (int i = 0; i < HexNum; i++)
             {
                 tmpch[i] = ddict.ch[i].ToString();
-                tmpbig[i] = int.Parse(listView1.Items[i].SubItems[4].Text.ToString());
+                tmpbig[i] = int.Parse(listView1.Items[i].SubItems[4].Text);
                 // Column 5 must hold a number for a row to be written. An empty or zero value
                 // leaves the row unchanged.
-                if (listView1.Items[i].SubItems[5].Text.ToString() != "")
+                if (listView1.Items[i].SubItems[5].Text != "")
                 {
-                    strlength[i] = int.Parse(listView1.Items[i].SubItems[5].Text.ToString());
+                    strlength[i] = int.Parse(listView1.Items[i].SubItems[5].Text);
                 }
                 else
                 {
                     strlength[i] = 0;
                 }
 
-                setoffsetplace[i] = int.Parse(listView1.Items[i].SubItems[3].Text.ToString());
+                setoffsetplace[i] = int.Parse(listView1.Items[i].SubItems[3].Text);
             }
 
             for (int i = 0; i < HexNum; i++)
@@ -1163,17 +1163,17 @@ namespace SelbeVia
             for (int i = 0; i < HexNum; i++)
             {
                 tmpch[i] = ddict.ch[i].ToString();
-                tmpbig[i] = int.Parse(listView1.Items[i].SubItems[4].Text.ToString());
-                if (listView1.Items[i].SubItems[5].Text.ToString() != "")
+                tmpbig[i] = int.Parse(listView1.Items[i].SubItems[4].Text);
+                if (listView1.Items[i].SubItems[5].Text != "")
                 {
-                    strlength[i] = int.Parse(listView1.Items[i].SubItems[5].Text.ToString());
+                    strlength[i] = int.Parse(listView1.Items[i].SubItems[5].Text);
                 }
                 else
                 {
                     strlength[i] = 0;
                 }
 
-                setoffsetplace[i] = int.Parse(listView1.Items[i].SubItems[3].Text.ToString());
+                setoffsetplace[i] = int.Parse(listView1.Items[i].SubItems[3].Text);
             }
 
             for (int i = 0; i < HexNum; i++)

@@ -252,7 +252,7 @@ namespace SelbeVia
                     {
                         // DATA is refreshed from column 1 first, so edits made in the list are
                         // what get matched. DATA must already have an entry for each row.
-                        DATA[i] = listView1.Items[i].SubItems[1].Text.ToString();
+                        DATA[i] = listView1.Items[i].SubItems[1].Text;
                     }
 
                     string str = "";
@@ -292,7 +292,7 @@ namespace SelbeVia
                 // "2000" is added to exehh.addtepy once for each such row.
                 for (int i = 0; i < listView1.Items.Count; i++)
                 {
-                    if (listView1.Items[i].SubItems[2].Text.ToString().Length == 0 && !dictlistnum.Contains(i))
+                    if (listView1.Items[i].SubItems[2].Text.Length == 0 && !dictlistnum.Contains(i))
                     {
                         dictlistnum.Add(i);
                         exehh.addtepy.Add("2000");
@@ -464,8 +464,8 @@ namespace SelbeVia
                     for (int i = 0; i < listView1.Items.Count; i++)
                     {
                         // As in dczd, "\n" and "\r" are both escaped as "\n".
-                        sw.WriteLine(listView1.Items[i].SubItems[1].Text.ToString().Replace("\n", "\\n").Replace("\r", "\\n") + "|" +
-                                     listView1.Items[i].SubItems[2].Text.ToString().Replace("\n", "\\n").Replace("\r", "\\n"));
+                        sw.WriteLine(listView1.Items[i].SubItems[1].Text.Replace("\n", "\\n").Replace("\r", "\\n") + "|" +
+                                     listView1.Items[i].SubItems[2].Text.Replace("\n", "\\n").Replace("\r", "\\n"));
 
                     }
                     sw.Close(); //写入字典 
@@ -540,8 +540,8 @@ namespace SelbeVia
 
                         // Both "\n" and "\r" become the literal "\n", so "\r\n" turns into "\n\n"
                         // and every entry stays on one line.
-                        sw.WriteLine(listView1.Items[i].SubItems[1].Text.ToString().Replace("\n", "\\n").Replace("\r", "\\n") + "|" +
-                                   listView1.Items[i].SubItems[2].Text.ToString().Replace("\n", "\\n").Replace("\r", "\\n"));
+                        sw.WriteLine(listView1.Items[i].SubItems[1].Text.Replace("\n", "\\n").Replace("\r", "\\n") + "|" +
+                                   listView1.Items[i].SubItems[2].Text.Replace("\n", "\\n").Replace("\r", "\\n"));
 
                     }
                     sw.WriteLine("|字典说明：如果字典出现“\\n”表示换行!");
@@ -671,7 +671,7 @@ namespace SelbeVia
                     // rows still without a translation.
                     for (int i = 0; i < listView1.Items.Count; i++)
                     {
-                        if (listView1.Items[i].SubItems[2].Text.ToString().Length == 0)
+                        if (listView1.Items[i].SubItems[2].Text.Length == 0)
                         {
 
                             dictlistnum.Add(i);
