@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using SelbeVia;
 using Xunit;
 
-/// <summary>Dictionary jobs (GAPS C) on files opened from the main window.</summary>
+/// <summary>Dictionary jobs on files opened from the main window.</summary>
 public class DictionaryTests
 {
     static string Dict(string name, params string[] lines)

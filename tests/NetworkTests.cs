@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using SelbeVia;
 using Xunit;
 
-/// <summary>Network jobs against the stand-in servers (GAPS E).</summary>
+/// <summary>Network jobs against the stand-in servers.</summary>
 public class NetworkTests : IClassFixture<Servers>
 {
     static MainForm StartChecked()

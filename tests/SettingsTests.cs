@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using SelbeVia;
 using Xunit;
 
-/// <summary>Settings, about, registration and help links (GAPS F).</summary>
+/// <summary>Settings, about, registration and help links.</summary>
 public class SettingsTests
 {
     [Fact]

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using SelbeVia;
 using Xunit;
 
-/// <summary>Tool windows started from the main window, and the DataConversion program (GAPS D).</summary>
+/// <summary>Tool windows started from the main window, and the DataConversion program.</summary>
 public class ToolTests
 {
     static T Window<T>(MainForm main, string menu) where T : Form

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using SelbeVia;
 using Xunit;
 
-/// <summary>Open, translate a row, save, reopen: one test per file type (GAPS B).</summary>
+/// <summary>Open, translate a row, save, reopen: one test per file type.</summary>
 public class TranslateTests
 {
     /// <summary>Double-clicks a row and types the translation into the input box.</summary>
