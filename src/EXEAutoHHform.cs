@@ -308,13 +308,13 @@ namespace SelbeVia
             {
                 for (int daci = 0; daci < ddict.en.Count; daci++)
                 {
-                    int kaifit = newen.IndexOf(ddict.en[daci].ToString());
-                    if (kaifit != -1)
+                    int newIndex = newen.IndexOf(ddict.en[daci].ToString());
+                    if (newIndex != -1)
                     {
-                        dataoffset.RemoveRange(offest新版[kaifit], ddict.en[daci].ToString().Length * 2);
+                        dataoffset.RemoveRange(offest新版[newIndex], ddict.en[daci].ToString().Length * 2);
                         for (int bcii = 0; bcii < ddict.en[daci].ToString().Length * 2; bcii++)
                         {
-                            dataoffset.Insert(offest新版[kaifit] + bcii, chexedata[offest[daci] + bcii]);
+                            dataoffset.Insert(offest新版[newIndex] + bcii, chexedata[offest[daci] + bcii]);
                         }
                     }
                 }
@@ -332,7 +332,7 @@ namespace SelbeVia
         {
             System.IO.File.Copy(exefilepath, "c:\\tep.exe", true);//首先复制源EXE文件到c:\\下
             FileInfo fi1 = new FileInfo(exefilepath);
-            long xiclengthy = fi1.Length;
+            long oldLength = fi1.Length;
             string cmdstr = "@echo off\nc:\\elftran.exe -nocompress c:\\tep.exe";
             Process p = new Process();
             p.StartInfo.FileName = "cmd.exe";
@@ -353,7 +353,7 @@ namespace SelbeVia
             p.Close();
             FileInfo fi = new FileInfo("c:\\tep.exe");
             long tepl = fi.Length;
-            if (tepl == xiclengthy)//如果大小正常，那么尝试再脱一次,防止打包软件欺骗用户
+            if (tepl == oldLength)//如果大小正常，那么尝试再脱一次,防止打包软件欺骗用户
             {
                 string cmdstr1 = "@echo off\nc:\\elftran.exe -nocompress c:\\tep.exe";
                 Process p1 = new Process();
@@ -375,7 +375,7 @@ namespace SelbeVia
                 p1.Close();
                 tepl = new FileInfo("c:\\tep.exe").Length;
             }
-            if (tepl > xiclengthy)//如果大于源文件，说明这个文件脱壳过了，那么直接读取,并且复制文件
+            if (tepl > oldLength)//如果大于源文件，说明这个文件脱壳过了，那么直接读取,并且复制文件
             {
                 System.IO.File.Copy("c:\\tep.exe", exefilepath, true);
                 exehh.is用户是否脱壳了文件 = true;

@@ -95,7 +95,7 @@ namespace SelbeVia
         /// <summary>
         /// 组合打开保存对话框的文件类型，经常打开的类型排在最前
         /// </summary>
-        private void FielExi(string type)
+        private void FileFilter(string type)
         {
             string[] filters = { "rsc|Rsc File(*.rsc;*.r**)|*.r??", "py|Py File(*.py)|*.py",
                                  "pyc|Pyc/Class File(*.pyc;*.class)|*.pyc;*.class", "exe|S60 3rd Exe/Dll File(*.exe;*.dll)|*.exe;*.dll",

@@ -12,7 +12,7 @@ namespace SelbeVia
 		private void 打开文件OToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			OpenFileDialog openDialog = new OpenFileDialog();
-			FielExi(SetSX.is判断经常打开的文件类型);
+			FileFilter(SetSX.is判断经常打开的文件类型);
 			openDialog.Filter = ddict.fileFilter;
 			openDialog.Title = "请选择您要汉化的文件：";
 			if (openDialog.ShowDialog() == DialogResult.OK) {

@@ -1322,7 +1322,7 @@ namespace SelbeVia
                         SaveFileDialog savedg = new SaveFileDialog();
                         savedg.FileName = "汉化文件-" + savename;
 
-                        FielExi(SetSX.is判断经常打开的文件类型);
+                        FileFilter(SetSX.is判断经常打开的文件类型);
                         savedg.Filter = ddict.fileFilter;
                         savedg.Title = "请选择您要保存文件的路径：";
                         if (savedg.ShowDialog() == DialogResult.OK)

@@ -108,16 +108,16 @@ namespace SelbeVia
             string espace = resline[3];
             // Takes the last 20 characters of the fourth line; a line shorter than 20 characters
             // throws here.
-            string ewresdswspace= espace.Substring(espace.Length - 20,20);
-            int ewsswspace = ewresdswspace.IndexOf(" ");//取字符串第一个空格的位置
-            int ewswspaceqq = ewresdswspace.LastIndexOf(" ");
-            if (ewsswspace != -1 && ewswspaceqq != -1)
+            string countTail= espace.Substring(espace.Length - 20,20);
+            int firstSpace = countTail.IndexOf(" ");//取字符串第一个空格的位置
+            int lastSpace = countTail.LastIndexOf(" ");
+            if (firstSpace != -1 && lastSpace != -1)
             {
                 try
                 {
                     // The count is the text between the first and last space of that 20-character
                     // tail; if no space is found, imagenum keeps its previous value.
-                    imagenum = Int32.Parse(ewresdswspace.Substring(ewsswspace + 1, ewswspaceqq - (ewsswspace+1)));
+                    imagenum = Int32.Parse(countTail.Substring(firstSpace + 1, lastSpace - (firstSpace+1)));
                 }
                 catch (Exception)
                 {
@@ -129,20 +129,20 @@ namespace SelbeVia
 
             //获取mbm的元数据
             //获取每幅位图的宽高大小和类型
-            int yhh = 0;
+            int bitmapCount = 0;
             // Each "Bitmap " line is followed by its details: size on the next line, depth at the
             // start of the third line after.
             for (int p = 5; p < resline.Count; p++)
             {
-                string ewew = resline[p];
-                if (ewew.Length>7&&ewew.Substring(0,7)=="Bitmap ")
+                string line = resline[p];
+                if (line.Length>7&&line.Substring(0,7)=="Bitmap ")
                 {
                     // Drops the first 11 characters of the size line; a shorter line or a bitmap
                     // block near the end of the file throws.
                     imagesize.Add(resline[p + 1].Substring(11, resline[p + 1].Length-11));
                     imagedepth.Add(resline[p + 3].Substring(0, resline[p + 3].IndexOf(" ")));
-                    yhh++;
-                    imagename.Add((yhh).ToString()+".bmp");
+                    bitmapCount++;
+                    imagename.Add((bitmapCount).ToString()+".bmp");
                     // Skips the four detail lines after a match; the loop's own increment moves
                     // past the fifth.
                     p = p + 4;

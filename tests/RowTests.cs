@@ -27,7 +27,7 @@ public class RowTests
         App.Open(form, Files.Write("multi.rsc", new byte[] { 0x6B, 0x4A, 0x1F, 0x10 }.Concat(new byte[15]).Concat(new byte[] { 1 })
             .Concat(strings).Concat(new byte[] { 20, 0, 47, 0 }).ToArray()));
         Assert.Equal(new[] { "Open", "A打开", "Help" }, App.Column(form, 1));
-        App.Call(form, "FielExi", "py");
+        App.Call(form, "FileFilter", "py");
         Assert.StartsWith("Py File(*.py)|*.py|Rsc File", ddict.fileFilter);
         Assert.EndsWith("|全部文件(*.*)|*.*", ddict.fileFilter);
         form.Close();
