@@ -351,8 +351,7 @@ namespace SelbeVia
                         // The old record is removed. It starts two bytes before the text offset,
                         // and its size is the old size plus two prefix bytes.
                         dataoffset.RemoveRange(setoffsetplace[i] - 2, tmpbig[i] + 2);
-                        byte[] tmpch2 = new byte[strlength[i] * 2];
-                        tmpch2 = Encoding.Unicode.GetBytes(tmpch[i]);
+                        byte[] tmpch2 = Encoding.Unicode.GetBytes(tmpch[i]);
                         List<byte> hexbyte = new List<byte>();
                         int int7 = tmpch2.Length;
                         // This loop turns the typed two-character sequence "\n" back into a real
@@ -502,8 +501,7 @@ namespace SelbeVia
 
                         // "无有效长度" records have no character count. Their prefix depends on istype,
                         // and a code of 81 can use one or two prefix bytes.
-                        byte[] tmpch2 = new byte[strlength[i] * 2];
-                        tmpch2 = Encoding.Unicode.GetBytes(tmpch[i]);
+                        byte[] tmpch2 = Encoding.Unicode.GetBytes(tmpch[i]);
                         List<byte> hexbyte = new List<byte>();
                         int int7 = tmpch2.Length;
                         for (int x = 0; x < int7; x++)
@@ -694,8 +692,7 @@ namespace SelbeVia
                             // The new text goes through the same "\n" to newline conversion as the
                             // other branches, but its bytes are not swapped, so they stay in
                             // UTF-16LE order.
-                            byte[] tmpch2 = new byte[strlength[i]];
-                            tmpch2 = Encoding.Unicode.GetBytes(tmpch[i]);
+                            byte[] tmpch2 = Encoding.Unicode.GetBytes(tmpch[i]);
                             List<byte> hexbyte = new List<byte>();
                             int int7 = tmpch2.Length;
                             for (int x = 0; x < int7; x++)
@@ -1354,12 +1351,10 @@ namespace SelbeVia
                                     // instead.
                                     if ("" == SetPYC.is要写入的信息内容)
                                     {
-                                        hex = new byte[SetPYC.is要写入的信息内容.Length];
                                         hex = Encoding.UTF8.GetBytes("本软件由汉化狂人汉化工具汉化,QQ：000000000");
                                     }
                                     else
                                     {
-                                        hex = new byte[SetPYC.is要写入的信息内容.Length];
                                         hex = Encoding.UTF8.GetBytes(SetPYC.is要写入的信息内容);
                                     }
                                     // The extra text is written after the file body, with a 10, 35

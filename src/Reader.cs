@@ -34,15 +34,13 @@ namespace SelbeVia
         public string readstr(int count)
         {
             // Decodes as UTF-8, so count is a byte count, not a character count.
-            var bb =System.Text.Encoding.UTF8.GetString(readblock(count));
-            return bb;
+            return System.Text.Encoding.UTF8.GetString(readblock(count));
         }
 
         public string readstrcomped(int count)
         {
             // Same byte count as readstr, decoded as UTF-7 instead.
-            string s = System.Text.Encoding.UTF7.GetString(readblock(count));
-            return s;
+            return System.Text.Encoding.UTF7.GetString(readblock(count));
         }
         public byte readbyte()
         {
