@@ -82,7 +82,7 @@ namespace SelbeVia
                                 CHLENGTH.Add("");
                                 // Row j is looked up again in ResourceList[i] to read its type.
                                 // The text, offset and size above came from item2.
-                                RSC.RSC_RESOURCE_SUBITEM item3 = r.ResourceList[i].sub_item_list[Convert.ToInt32(j)];
+                                RSC.RSC_RESOURCE_SUBITEM item3 = r.ResourceList[i].sub_item_list[j];
 
                                 // Each type sets a CharTmpy tag and an istype code. Type 0 gives
                                 // "含有效长度" with code 0. Types 1, 2 and 3 give "无有效长度" with codes 0,
